@@ -1,0 +1,10 @@
+namespace ElmeLix.Common
+{
+    public enum FormMode
+    {
+        Add,
+        Insert,
+        Edit,
+        Delete
+    }
+}

@@ -1,0 +1,23 @@
+using System.Data.OleDb;
+using MySql.Data;
+using MySql.Data.MySqlClient;
+
+using fenriza.daolib.core;
+
+namespace fenriza.daolib.projectb
+{
+    public class DefectBean
+    {
+        public string 보고서번호;
+        public string 이상번호;
+        public string 주행방향;
+        public float 거리;
+        public string 등급;
+        public string 이상항목;
+        public string 사분면;
+        public string 비고;
+
+        public byte[] 이상그림;
+        public string 이상그림위치;
+    }
+}
