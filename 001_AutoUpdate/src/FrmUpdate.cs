@@ -64,7 +64,7 @@ namespace AutoUpdate
                 fsRD_VersionFile.Close();
                 srText.Close();
 
-                conn = new MySqlConnection(GetDBConnString("203.0.113.10", "3306", "Sicasmaster", "root", "<DB_PASSWORD>"));
+                conn = new MySqlConnection(GetDBConnString(Constants.ServerIP, "3306", "Sicasmaster", "root", "DB_PASSWORD_PLACEHOLDER"));
 
                 string whereCause = "lang=" + Constants.LocalLang + " AND regdate >= @regdate";
 
@@ -90,7 +90,7 @@ namespace AutoUpdate
                     while (reader.Read())
                     {
                         sFileName = reader["filename"].ToString();
-                        sFilePath = Constants.AppPath + "\\" + reader["folderpath"].ToString() + sFileName;
+                        sFilePath = Path.Combine(Constants.AppPath, reader["folderpath"].ToString().Replace('\\', Path.DirectorySeparatorChar) + sFileName);
                         if (!IsInsideFolder(Constants.AppPath, sFilePath))
                             throw new IOException("invalid update file path : " + sFilePath);
                         sRegDate = reader["regdate"].ToString();
@@ -160,7 +160,7 @@ namespace AutoUpdate
          
         private static bool IsInsideFolder(string baseFolder, string path)
         {
-            string root = Path.GetFullPath(baseFolder + "\\");
+            string root = Path.GetFullPath(baseFolder + Path.DirectorySeparatorChar);
             string full = Path.GetFullPath(path);
             return full.StartsWith(root, StringComparison.OrdinalIgnoreCase);
         }
