@@ -14,7 +14,10 @@ namespace fenriza.daolib.projecta
         {
             fenriza.daolib.projecta.DefectBean objItem = null;
 
-            MySqlUser dbMng = MySqlUser.Instance;
+            // The member's database is on the server MySqlAdmin is connected to.
+            MySqlGate dbMng = MySqlGate.Instance;
+            MySqlConnectionStringBuilder csb = new MySqlConnectionStringBuilder(MySqlAdmin.Instance.DBConnString);
+            dbMng.Open(csb.Server, csb.Port.ToString(), sDatabase, sUserID, sUserPwd);
 
             MySqlDataReader objDr = dbMng.GetDataReader("이상정보", "보고서번호,이상번호,주행방향,거리,등급,이상항목,사분면,비고,이상그림위치", sCondition);
 
