@@ -156,9 +156,9 @@ namespace ElmeLix.Apps
         //----------------------------------------
         public static string GetFolderFromPath(string strPath)
         {
-            // Requires a backslash in the path. The result has no trailing backslash, so
-            // "C:\a\b.txt" gives "C:\a".
-            int nIdx = strPath.LastIndexOf("\\");
+            // Requires a directory separator in the path. The result has no trailing separator,
+            // so "C:\a\b.txt" gives "C:\a".
+            int nIdx = strPath.LastIndexOf(Path.DirectorySeparatorChar);
             return strPath.Substring(0, nIdx);
         }
 
@@ -167,7 +167,7 @@ namespace ElmeLix.Apps
         //----------------------------------------
         public static string GetFileNameFromPath(string strPath)
         {
-            int nIdx = strPath.LastIndexOf("\\");
+            int nIdx = strPath.LastIndexOf(Path.DirectorySeparatorChar);
             return strPath.Substring(nIdx + 1);
         }
 

@@ -998,7 +998,7 @@ namespace ElmeLix.GUI
                 }
                 else
                 {
-                    this.pbxCap.Image = new Bitmap(Image.FromFile(Constant.AppPath + @"\Image\noimage.bmp"), this.pbxCap.Width, this.pbxCap.Height);
+                    this.pbxCap.Image = new Bitmap(Image.FromFile(Constant.AppPath + Path.DirectorySeparatorChar + "Image" + Path.DirectorySeparatorChar + "noimage.bmp"), this.pbxCap.Width, this.pbxCap.Height);
                 }
                 if (image != null)
                 {

@@ -161,7 +161,7 @@ namespace ElmeLix.GUI
             OleDbDataReader curOReader = null;
             OleDbDataReader curOReaderChild = null;
 
-            string outConn = MySqlAdmin.Instance.CreateDBConnString(Constant.DBServerIP, "3306", NetClient.Instance.UserDB, "root", "YOUR_DB_PASSWORD");
+            string outConn = MySqlAdmin.Instance.CreateDBConnString(Constant.DBServerIP, "3306", NetClient.Instance.UserDB, "root", "DB_PASSWORD_PLACEHOLDER");
 
             MySqlConnection outMConn1 = null;
             MySqlConnection outMConn2 = null;
@@ -328,7 +328,7 @@ namespace ElmeLix.GUI
             prgWork.Value = 0;
 
 
-            string outConn = MySqlAdmin.Instance.CreateDBConnString(Constant.ServerIP, "3306", NetClient.Instance.UserDB, "root", "YOUR_DB_PASSWORD");
+            string outConn = MySqlAdmin.Instance.CreateDBConnString(Constant.DBServerIP, "3306", NetClient.Instance.UserDB, "root", "DB_PASSWORD_PLACEHOLDER");
 
             MySqlConnection outMConn1 = null;
             MySqlConnection outMConn2 = null;
@@ -509,7 +509,7 @@ namespace ElmeLix.GUI
                 return;
             }
 
-            MySqlGate.Instance.Open(Constant.DBServerIP, "3306", NetClient.Instance.UserDB, "root", "YOUR_DB_PASSWORD");
+            MySqlGate.Instance.Open(Constant.DBServerIP, "3306", NetClient.Instance.UserDB, "root", "DB_PASSWORD_PLACEHOLDER");
             // A null DBConn is how the gate reports a failed open.
             if (MySqlGate.Instance.DBConn != null)
             {
@@ -620,7 +620,7 @@ namespace ElmeLix.GUI
             // reports, and FK_REPORTNO cascades to their defects.
             if (MessageBox.Show("정말로 삭제하시겠습니까?\r\n\r\n종속된 하위정보도 함께 삭제되며 삭제된 정보는\r\n복구할 수 없습니다. 미리 백업하시기 바랍니다.", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Warning) == DialogResult.Yes)
             {
-                string outConn = MySqlAdmin.Instance.CreateDBConnString(Constant.DBServerIP, "3306", NetClient.Instance.UserDB, "root", "YOUR_DB_PASSWORD");
+                string outConn = MySqlAdmin.Instance.CreateDBConnString(Constant.DBServerIP, "3306", NetClient.Instance.UserDB, "root", "DB_PASSWORD_PLACEHOLDER");
 
                 MySqlConnection outMConn1 = null;
                 MySqlCommand outMCmd1 = null;
@@ -663,7 +663,7 @@ namespace ElmeLix.GUI
             // the FK_REPORTNO cascade.
             foreach (DataGridViewRow row in m_dgvOutRpt.SelectedRows)
             {
-                string outConn = MySqlAdmin.Instance.CreateDBConnString(Constant.DBServerIP, "3306", NetClient.Instance.UserDB, "root", "YOUR_DB_PASSWORD");
+                string outConn = MySqlAdmin.Instance.CreateDBConnString(Constant.DBServerIP, "3306", NetClient.Instance.UserDB, "root", "DB_PASSWORD_PLACEHOLDER");
 
                 MySqlConnection outMConn1 = null;
                 MySqlCommand outMCmd1 = null;
@@ -800,6 +800,11 @@ namespace ElmeLix.GUI
             sb.Append("`비고` varchar(100) DEFAULT NULL, ");
             sb.Append("`CD번호` varchar(15) DEFAULT NULL, ");
             sb.Append("`동영상파일` varchar(100) DEFAULT NULL, ");
+            // The coordinate columns that ReportOutList.CreateLatAndLngCols gives the local project.
+            sb.Append("`시작맨홀위도` double DEFAULT 0, ");
+            sb.Append("`시작맨홀경도` double DEFAULT 0, ");
+            sb.Append("`끝맨홀위도` double DEFAULT 0, ");
+            sb.Append("`끝맨홀경도` double DEFAULT 0, ");
             // 보고서번호 is unique across all businesses, so the same number cannot exist under two
             // 사업코드 values.
             sb.Append("PRIMARY KEY (`보고서번호`), ");

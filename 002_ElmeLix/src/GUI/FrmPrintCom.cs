@@ -19,8 +19,6 @@ using ElmeLix.Data ;
 using ElmeLix.Net;
 
 using fenriza.daolib;
-using fenriza.logic;
-using fenriza.vo;
 using fenriza.daolib.core;
 
 namespace ElmeLix.GUI
@@ -1358,19 +1356,19 @@ namespace ElmeLix.GUI
             // Pipe, cover and run-direction pictures are read once from the Image folder under the
             // application path. Image.FromFile throws if a file is missing, and the rest of form
             // setup then does not run.
-            m_imgPipeCoverT = Image.FromFile(Constant.AppPath + "\\Image\\pipe_covert.gif");
-            m_imgPipeCoverB = Image.FromFile(Constant.AppPath + "\\Image\\pipe_coverb.gif");
-            m_imgPipe = Image.FromFile(Constant.AppPath + "\\Image\\pipe_bg.gif");
-            m_imgOrderRun = Image.FromFile(Constant.AppPath + "\\Image\\downstream.gif");
-            m_imgRevRun = Image.FromFile(Constant.AppPath + "\\Image\\upstream.gif");
+            m_imgPipeCoverT = Image.FromFile(Constant.AppPath + Path.DirectorySeparatorChar + "Image" + Path.DirectorySeparatorChar + "pipe_covert.gif");
+            m_imgPipeCoverB = Image.FromFile(Constant.AppPath + Path.DirectorySeparatorChar + "Image" + Path.DirectorySeparatorChar + "pipe_coverb.gif");
+            m_imgPipe = Image.FromFile(Constant.AppPath + Path.DirectorySeparatorChar + "Image" + Path.DirectorySeparatorChar + "pipe_bg.gif");
+            m_imgOrderRun = Image.FromFile(Constant.AppPath + Path.DirectorySeparatorChar + "Image" + Path.DirectorySeparatorChar + "downstream.gif");
+            m_imgRevRun = Image.FromFile(Constant.AppPath + Path.DirectorySeparatorChar + "Image" + Path.DirectorySeparatorChar + "upstream.gif");
 
-            m_imgPipeOCoverT = Image.FromFile(Constant.AppPath + "\\Image\\pipeo_covert.gif");
-            m_imgPipeOCoverB = Image.FromFile(Constant.AppPath + "\\Image\\pipeo_coverb.gif");
-            m_imgPipeO = Image.FromFile(Constant.AppPath + "\\Image\\pipeo_bg.gif");
+            m_imgPipeOCoverT = Image.FromFile(Constant.AppPath + Path.DirectorySeparatorChar + "Image" + Path.DirectorySeparatorChar + "pipeo_covert.gif");
+            m_imgPipeOCoverB = Image.FromFile(Constant.AppPath + Path.DirectorySeparatorChar + "Image" + Path.DirectorySeparatorChar + "pipeo_coverb.gif");
+            m_imgPipeO = Image.FromFile(Constant.AppPath + Path.DirectorySeparatorChar + "Image" + Path.DirectorySeparatorChar + "pipeo_bg.gif");
 
-            m_imgPipeUCoverT = Image.FromFile(Constant.AppPath + "\\Image\\pipeu_covert.gif");
-            m_imgPipeUCoverB = Image.FromFile(Constant.AppPath + "\\Image\\pipeu_coverb.gif");
-            m_imgPipeU = Image.FromFile(Constant.AppPath + "\\Image\\pipeu_bg.gif");
+            m_imgPipeUCoverT = Image.FromFile(Constant.AppPath + Path.DirectorySeparatorChar + "Image" + Path.DirectorySeparatorChar + "pipeu_covert.gif");
+            m_imgPipeUCoverB = Image.FromFile(Constant.AppPath + Path.DirectorySeparatorChar + "Image" + Path.DirectorySeparatorChar + "pipeu_coverb.gif");
+            m_imgPipeU = Image.FromFile(Constant.AppPath + Path.DirectorySeparatorChar + "Image" + Path.DirectorySeparatorChar + "pipeu_bg.gif");
 
             // Table of quadrant pictures keyed by the 사분면 text. DrawLineAndText filters it per
             // defect and skips the picture when it is null or has no match.

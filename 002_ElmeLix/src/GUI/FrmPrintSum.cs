@@ -304,29 +304,33 @@ namespace ElmeLix.GUI
             {
                 sql = sql + " AND 배수방식='" + m_strDrainType.Replace("'", "''") + "'";
             }
-            if (cboRptSort2.SelectedIndex == 1)
-            {
-                sql += " ORDER BY 보고서번호";
-            }
-            else if (cboRptSort2.SelectedIndex == 2)
-            {
-                sql += " ORDER BY 관로번호";
-            }
+            // cboRptSort2 (indexes 0 to 3 follow its designer items) sorts first, as FrmPrintCom and
+            // FrmExcelSum do; cboRptSort picks 보고서번호 or 관로번호 after it, and 입력순서 keeps the
+            // stored order unless cboRptSort2 is chosen.
+            string order = "";
             if (cboRptSort2.SelectedIndex == 0)
             {
-                sql += ", 배수분구ASC";
+                order = "배수분구 ASC, ";
             }
             else if (cboRptSort2.SelectedIndex == 1)
             {
-                sql += ", 조사일자ASC";
+                order = "조사일자 ASC, ";
             }
             else if (cboRptSort2.SelectedIndex == 2)
             {
-                sql += ", 배수구역ASC";
+                order = "배수구역 ASC, ";
             }
-            else if (cboRptSort2.SelectedIndex == 4)
+            else if (cboRptSort2.SelectedIndex == 3)
             {
-                sql += ", 시군구ASC";
+                order = "시군구 ASC, ";
+            }
+            if (cboRptSort.SelectedIndex == 2)
+            {
+                sql += " ORDER BY " + order + "관로번호 ASC";
+            }
+            else if (cboRptSort.SelectedIndex == 1 || order.Length > 0)
+            {
+                sql += " ORDER BY " + order + "보고서번호 ASC";
             }
 
             m_dtRpt = OleGate.Instance(Constant.Provider, Constant.DataSource).
