@@ -99,7 +99,7 @@ namespace PipeData.Tests
         }
 
         [Fact]
-        public void ExcelSum_WritesCountsAndGradesOfTwoReports()
+        public void ExcelSum_WritesCountsAndGradesOfTheChosenReportsAndItems()
         {
             string biz = "XL" + Guid.NewGuid().ToString("N").Substring(0, 8);
             Exec("INSERT INTO 사업정보 (사업코드, 사업명) VALUES ('" + biz + "', '집계 사업')");
@@ -112,11 +112,17 @@ namespace PipeData.Tests
             Exec("INSERT INTO 이상정보 (보고서번호, 이상번호, 주행방향, 거리, 등급, 이상항목) VALUES ('R1', 'D2', '순주행(시작->끝)', 1.5, '대', '파손')");
             Exec("INSERT INTO 이상정보 (보고서번호, 이상번호, 주행방향, 거리, 등급, 이상항목) VALUES ('R1', 'D3', '순주행(시작->끝)', 5.0, '소', '균열')");
             Exec("INSERT INTO 이상정보 (보고서번호, 이상번호, 주행방향, 거리, 등급, 이상항목) VALUES ('R2', 'D4', '순주행(시작->끝)', 2.0, '중', '침입수')");
+            // R3 and the 균열 item are left out of the chosen range and items: not counted.
+            Exec("INSERT INTO 보고서정보 (사업코드, 보고서번호, 관로번호, 연장, 총주행거리) VALUES ('" + biz + "', 'R3', 'P3', 10, 10)");
+            Exec("INSERT INTO 이상정보 (보고서번호, 이상번호, 주행방향, 거리, 등급, 이상항목) VALUES ('R3', 'D5', '순주행(시작->끝)', 1.0, '대', '파손')");
 
             string file;
             using (FrmExcelSum frm = new FrmExcelSum())
             {
                 frm.Show();
+                ((ComboBox)Field(frm, "cboEnd")).SelectedIndex = 1;
+                CheckedListBox items = (CheckedListBox)Field(frm, "chkLbxDefect");
+                items.SetItemChecked(items.Items.IndexOf("균열"), false);
                 Call(frm, "btnPrintPage_Click");
 
                 string[] files = Directory.GetFiles(Constant.OutputFolder, "*_" + biz + "_*.xlsx");
@@ -139,9 +145,9 @@ namespace PipeData.Tests
 
                     Assert.Equal("R1", ws.Cells[12, 2].Text);
                     Assert.Equal(new[] { "부실", "양호", "매우좋음", "매우좋음" }, new[] { ws.Cells[12, 8].Text, ws.Cells[12, 9].Text, ws.Cells[12, 10].Text, ws.Cells[12, 11].Text });
-                    Assert.Equal(new[] { "2", "", "1" }, new[] { ws.Cells[12, col["합계"]].Text, ws.Cells[12, col["합계"] + 1].Text, ws.Cells[12, col["합계"] + 2].Text });
+                    Assert.Equal(new[] { "2", "", "" }, new[] { ws.Cells[12, col["합계"]].Text, ws.Cells[12, col["합계"] + 1].Text, ws.Cells[12, col["합계"] + 2].Text });
                     Assert.Equal("2", ws.Cells[12, col["파손"]].Text);
-                    Assert.Equal("1", ws.Cells[12, col["균열"] + 2].Text);
+                    Assert.False(col.ContainsKey("균열"));
 
                     Assert.Equal("R2", ws.Cells[13, 2].Text);
                     Assert.Equal(new[] { "매우좋음", "매우좋음", "좋음", "매우좋음" }, new[] { ws.Cells[13, 8].Text, ws.Cells[13, 9].Text, ws.Cells[13, 10].Text, ws.Cells[13, 11].Text });
@@ -149,9 +155,9 @@ namespace PipeData.Tests
                     Assert.Equal("", ws.Cells[13, col["파손"]].Text);
 
                     Assert.Equal("소   계", ws.Cells[14, 1].Text);
-                    Assert.Equal(new[] { "2", "1", "1" }, new[] { ws.Cells[14, col["합계"]].Text, ws.Cells[14, col["합계"] + 1].Text, ws.Cells[14, col["합계"] + 2].Text });
+                    Assert.Equal(new[] { "2", "1", "" }, new[] { ws.Cells[14, col["합계"]].Text, ws.Cells[14, col["합계"] + 1].Text, ws.Cells[14, col["합계"] + 2].Text });
                     Assert.Equal("합   계", ws.Cells[15, 1].Text);
-                    Assert.Equal("4", ws.Cells[15, col["합계"]].Text);
+                    Assert.Equal("3", ws.Cells[15, col["합계"]].Text);
                     Assert.Equal("2", ws.Cells[15, col["파손"]].Text);
                     Assert.Equal(15, ws.Dimension.End.Row);
                 }

@@ -1,7 +1,8 @@
 -- Schema of the template project file DB/pipedata.mdb.org (Access type names). The build makes
 -- the file from this text with the sqlite3 command (the Access stand-in reads SQLite files).
--- Tables, columns and keys as FrmManageRptNet.GetCreateDBQuery gives them; 보고서정보 keeps 위도
--- and 경도, which ReportOutList.CreateLatAndLngCols replaces at start-up.
+-- Tables, columns and keys as FrmManageRptNet.GetCreateDBQuery gives them; 보고서정보 also keeps
+-- 위도 and 경도, which ReportOutList.CreateLatAndLngCols drops at start-up (its four coordinate
+-- columns are here already, so a new file made from the template takes the reports as they are).
 
 CREATE TABLE 사업정보 (
     사업코드 TEXT(20) NOT NULL,
@@ -61,6 +62,10 @@ CREATE TABLE 보고서정보 (
     동영상파일 TEXT(100),
     위도 DOUBLE,
     경도 DOUBLE,
+    시작맨홀위도 DOUBLE DEFAULT 0,
+    시작맨홀경도 DOUBLE DEFAULT 0,
+    끝맨홀위도 DOUBLE DEFAULT 0,
+    끝맨홀경도 DOUBLE DEFAULT 0,
     CONSTRAINT PK_보고서정보 PRIMARY KEY (보고서번호),
     CONSTRAINT FK_BIZCODE FOREIGN KEY (사업코드) REFERENCES 사업정보 (사업코드) ON DELETE CASCADE ON UPDATE CASCADE
 );

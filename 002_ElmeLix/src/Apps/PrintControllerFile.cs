@@ -46,9 +46,13 @@ namespace ElmeLix.Apps
         public override Graphics OnStartPage(PrintDocument document, PrintPageEventArgs e)
         {
             // The page is drawn in hundredths of an inch, as on a printer, onto a white bitmap of
-            // the page size times the scale.
-            int width = Math.Max(1, (int)(e.PageBounds.Width * m_fScale));
-            int height = Math.Max(1, (int)(e.PageBounds.Height * m_fScale));
+            // the page size times the scale. Mono gives the paper's upright size as PageBounds
+            // even for a landscape page, so the sides are turned here.
+            Rectangle page = e.PageBounds;
+            if (e.PageSettings.Landscape && page.Width < page.Height)
+                page = new Rectangle(0, 0, page.Height, page.Width);
+            int width = Math.Max(1, (int)(page.Width * m_fScale));
+            int height = Math.Max(1, (int)(page.Height * m_fScale));
             m_bmpPage = new Bitmap(width, height);
             m_bmpPage.SetResolution(100f, 100f);
             m_gPage = Graphics.FromImage(m_bmpPage);

@@ -1492,7 +1492,7 @@ namespace ElmeLix.GUI
 
             // Export folder is the configured output folder plus the business code shown in
             // cboBiz. Defect photos go to its images subfolder.
-            m_sOutput = Constant.OutputFolder + "\\" + cboBiz.Text;
+            m_sOutput = Constant.OutputFolder + Path.DirectorySeparatorChar + cboBiz.Text;
 
             if (chkSaveImage.Checked)
                 Utility.IsDirExistNotCreate(m_sOutput + "\\images");
@@ -2513,7 +2513,7 @@ namespace ElmeLix.GUI
 
                         // 이미지 화일로 저장
                         if (this.chkSaveImage.Checked)
-                            imgPic.Save(m_sOutput + "\\images\\" + m_dtDefect.Rows[m_nCurDefect]["보고서번호"].ToString() + "_" + nPicIndex.ToString("000") + "_" + m_dtDefect.Rows[m_nCurDefect]["거리"].ToString() + "m.jpg", ImageFormat.Jpeg);
+                            imgPic.Save(m_sOutput + Path.DirectorySeparatorChar + "images" + Path.DirectorySeparatorChar + m_dtDefect.Rows[m_nCurDefect]["보고서번호"].ToString() + "_" + nPicIndex.ToString("000") + "_" + m_dtDefect.Rows[m_nCurDefect]["거리"].ToString() + "m.jpg", ImageFormat.Jpeg);
                     }
                     else
                     {
@@ -2654,15 +2654,15 @@ namespace ElmeLix.GUI
         }
 
          /// <summary>
-         /// Opens the export folder and, when photos were saved, the images folder, through the
-         /// shell.
+         /// Opens the export folder and, when photos were saved, the images folder, in Explorer
+         /// (explorer.exe).
          /// </summary>
          private void printDoc_EndPrint(object sender, PrintEventArgs e)
          {
              if (this.rbTypeImg.Checked)
-                 System.Diagnostics.Process.Start(m_sOutput);
+                 System.Diagnostics.Process.Start("explorer.exe", m_sOutput);
              if (this.chkSaveImage.Checked)
-                 System.Diagnostics.Process.Start(m_sOutput + "\\images");
+                 System.Diagnostics.Process.Start("explorer.exe", m_sOutput + Path.DirectorySeparatorChar + "images");
          }
 
         #endregion

@@ -305,6 +305,7 @@ namespace ElmeLix.GUI
             this.cboRptSort2.Name = "cboRptSort2";
             this.cboRptSort2.Size = new System.Drawing.Size(100, 20);
             this.cboRptSort2.TabIndex = 32;
+            this.cboRptSort2.SelectionChangeCommitted += new System.EventHandler(this.cboRptSort_SelectionChangeCommitted);
             // 
             // label17
             // 

@@ -861,7 +861,7 @@ namespace ElmeLix.GUI
                         for (int k = 0; k < m_arLevel.Length; k++)
                         {
                             e.Graphics.DrawRectangle(Pens.Black, nLeft, nTop, nUnit, nCellHeight2);
-                            if (k < m_arDefectName.Count)
+                            if (k < m_arSumOfDefectLevel2.Length)
                             {
                                 e.Graphics.DrawString(m_arSumOfDefectLevel2[k] == 0 ? "" : m_arSumOfDefectLevel2[k].ToString(),
                                 m_ftSmall, m_brFore, new RectangleF(nLeft, nTop, nUnit, nCellHeight3 + 4), m_sfNumeric);
@@ -971,7 +971,7 @@ namespace ElmeLix.GUI
             {
                 // Opens the base output folder, not the project subfolder the images were written
                 // to.
-                System.Diagnostics.Process.Start(Constant.OutputFolder);
+                System.Diagnostics.Process.Start("explorer.exe", Constant.OutputFolder);
             }
         }
         #endregion
@@ -1193,6 +1193,7 @@ namespace ElmeLix.GUI
         }
         private void cboDrainType_SelectionChangeCommitted(object sender, EventArgs e)
         {
+            m_strDrainType = cboDrainType.SelectedItem.ToString();
             BindCboRpt(m_dtBiz.Rows[cboBiz.SelectedIndex]["사업코드"].ToString());
         }
         private void cboRptSort_SelectionChangeCommitted(object sender, EventArgs e)
