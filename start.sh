@@ -6,7 +6,8 @@
 # - the stand-in for the sign-in and billing server (stubs/SignIn) on 127.0.0.1:2010 with the
 #   accounts of stubs/SignIn/accounts.txt;
 # - the stand-in for the web browser (stubs/Browser) on PATH; the URLs it is asked to open are
-#   appended to ~/.pipedata/browser.log;
+#   appended to ~/.pipedata/browser.log; the same for the folder window (stubs/Explorer,
+#   ~/.pipedata/explorer.log);
 # - CUPS with a cups-pdf printer (PDF) as the printer of the print screens.
 # The two servers stay up when the program ends (the updater it may start, and the program the
 # updater starts again, need them); the next start uses them. Stop them: kill $(cat ~/.pipedata/*.pid)
@@ -69,8 +70,9 @@ for i in $(seq 1 20); do lpstat -r >/dev/null 2>&1 && break; sleep 0.5; done
 lpstat -p PDF >/dev/null 2>&1 || lpadmin -p PDF -E -v cups-pdf:/ -m lsb/usr/cups-pdf/CUPS-PDF_opt.ppd 2>/dev/null
 lpadmin -d PDF
 
-# browser stand-in
-export PATH="$top/stubs/Browser:$PATH"
+# browser and folder window stand-ins
+export PATH="$top/stubs/Browser:$top/stubs/Explorer:$PATH"
 export BROWSER_LOG="$data/browser.log"
+export EXPLORER_LOG="$data/explorer.log"
 
 mono bin/PipeData.exe

@@ -11,7 +11,17 @@ namespace ElmeLix
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new FrmMain());
+
+            FrmMain frm = new FrmMain();
+            try
+            {
+                Application.Run(frm);
+            }
+            catch (ObjectDisposedException) when (frm.IsDisposed)
+            {
+                // Cancelling the login in FrmMain's Load ends the program with Application.Exit,
+                // which under Mono disposes the form while Application.Run is still showing it.
+            }
         }
     }
 }

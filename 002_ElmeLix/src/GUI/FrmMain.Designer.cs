@@ -48,6 +48,7 @@ namespace ElmeLix.GUI
             this.tsmiToolXML = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem7 = new System.Windows.Forms.ToolStripSeparator();
             this.tsmiCreateCD = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiToolTrash = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem8 = new System.Windows.Forms.ToolStripSeparator();
             this.tsmiConfigComm = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiWin = new System.Windows.Forms.ToolStripMenuItem();
@@ -330,6 +331,7 @@ namespace ElmeLix.GUI
             this.tsmiToolXML,
             this.toolStripMenuItem7,
             this.tsmiCreateCD,
+            this.tsmiToolTrash,
             this.toolStripMenuItem8,
             this.tsmiConfigComm});
             this.tsmiTool.Name = "tsmiTool";
@@ -366,6 +368,14 @@ namespace ElmeLix.GUI
             this.tsmiCreateCD.Size = new System.Drawing.Size(136, 22);
             this.tsmiCreateCD.Text = "CD 제작";
             this.tsmiCreateCD.Click += new System.EventHandler(this.tsmiCreateCD_Click);
+            // 
+            // tsmiToolTrash
+            // 
+            this.tsmiToolTrash.Image = global::ElmeLix.Properties.Resources.ico_deletedata;
+            this.tsmiToolTrash.Name = "tsmiToolTrash";
+            this.tsmiToolTrash.Size = new System.Drawing.Size(136, 22);
+            this.tsmiToolTrash.Text = "임시파일 삭제";
+            this.tsmiToolTrash.Click += new System.EventHandler(this.tsmiToolTrash_Click);
             // 
             // toolStripMenuItem8
             // 
@@ -989,6 +999,7 @@ namespace ElmeLix.GUI
         private System.Windows.Forms.ToolStripButton tsbAutoFinder;
         private System.Windows.Forms.ToolStripMenuItem tsmiConfigComm;
         private System.Windows.Forms.ToolStripMenuItem tsmiCreateCD;
+        private System.Windows.Forms.ToolStripMenuItem tsmiToolTrash;
         private System.Windows.Forms.ToolStripLabel toolStripLabel1;
         private System.Windows.Forms.ToolStripLabel toolStripLabel2;
         private System.Windows.Forms.ToolStripMenuItem tsmiPrintRptSumExcel;

@@ -637,7 +637,7 @@ namespace ElmeLix.GUI
                         file.Delete();
                     }
 
-                    Process.Start(Constant.AppPath + Path.DirectorySeparatorChar + "Temp");
+                    Process.Start("explorer.exe", Constant.AppPath + Path.DirectorySeparatorChar + "Temp");
                 }
                 catch (Exception err)
                 {

@@ -289,6 +289,10 @@ namespace ElmeLix.Net
                     else
                     {
                         ProcData(m_byRecv);
+                        // A refused login disposes this socket in ProcData, and the login window
+                        // it shows may already have connected a new one: stop reading this one.
+                        if (s != m_sockClient)
+                            return;
                         Array.Clear(m_byRecv, 0, m_byRecv.Length);
                         s.BeginReceive(m_byRecv, 0, m_byRecv.Length, SocketFlags.None, new AsyncCallback(ReadCall), s);
 
@@ -436,9 +440,13 @@ namespace ElmeLix.Net
             if (newCoin < 0)
             {
                 newCoin = 0;
-                Dispose();
+                // Mono answers a message box only on the main window's thread, and shown there after
+                // the connection is closed it would open inside the lost-connection message and its
+                // login window: stop the ticks, tell, then close the connection.
+                StopOnTickCheckTimeOut();
 
-                MessageBox.Show("코인이 부족합니다. 접속 종료됐습니다.");
+                ((FrmMain)m_parent).ShowMsgBox("코인이 부족합니다. 접속 종료됐습니다.");
+                Dispose();
 
             }
 
