@@ -117,7 +117,7 @@ namespace AutoUpdate
                 System.Threading.Thread.Sleep(2000);
 
                 Process pr_start = new Process();
-                pr_start.StartInfo.FileName = Constants.AppPath + "\\PipeData.exe";
+                pr_start.StartInfo.FileName = Constants.AppPath + Path.DirectorySeparatorChar + "PipeData.exe";
                 pr_start.Start();
 
                 m_MutexChkDuple.ReleaseMutex();
