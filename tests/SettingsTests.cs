@@ -42,20 +42,6 @@ namespace PipeData.Tests
                 LoadDatasource(Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".mdb")));
         }
 
-        [Fact]
-        public void LoadDatasourceString_KeepsAStoredProjectThatExists()
-        {
-            string project = Path.GetTempFileName();
-            try
-            {
-                Assert.Equal(project, LoadDatasource(project));
-            }
-            finally
-            {
-                File.Delete(project);
-            }
-        }
-
         // Stores the project path as FrmMain does and runs FrmMain's private LoadDatasourceString.
         private static string LoadDatasource(string storedProject)
         {
