@@ -21,7 +21,6 @@ namespace ElmeLix.GUI
     {
         #region 멤버정의
 
-        private PrinterSettings m_printerSettings = null;
         private PageSettings m_pageSettings = null;
         private PrintDocument m_printDoc = null;
 
@@ -59,29 +58,30 @@ namespace ElmeLix.GUI
 
         /// <summary>
         /// A4 portrait with margins of 15 mm left and right and 12.7 mm top and bottom, as
-        /// FrmPrintCom. Asking for the paper sizes fails when no printer is installed, so this runs
-        /// when printing, where the message is shown.
+        /// FrmPrintCom; FrmPrintCDLabel prints on the same page. Asking for the paper sizes fails
+        /// when no printer is installed, so this runs when printing, where the message is shown.
         /// </summary>
-        private void InitPrinter()
+        internal static PageSettings NewA4PageSettings()
         {
-            m_printerSettings = new PrinterSettings();
-            m_pageSettings = new PageSettings();
-            m_pageSettings.PrinterSettings = m_printerSettings;
-            m_pageSettings.Landscape = false;
+            PageSettings pageSettings = new PageSettings();
+            pageSettings.PrinterSettings = new PrinterSettings();
+            pageSettings.Landscape = false;
 
-            for (int i = 0; i < m_printerSettings.PaperSizes.Count; i++)
+            foreach (PaperSize paperSize in pageSettings.PrinterSettings.PaperSizes)
             {
-                if (m_printerSettings.PaperSizes[i].PaperName == "A4")
+                if (paperSize.PaperName == "A4")
                 {
-                    m_pageSettings.PaperSize = m_printerSettings.PaperSizes[i];
+                    pageSettings.PaperSize = paperSize;
                     break;
                 }
             }
 
-            m_pageSettings.Margins.Left = Convert.ToInt32(UnitConverter.MillimeterToInch(15f) * 100);
-            m_pageSettings.Margins.Right = Convert.ToInt32(UnitConverter.MillimeterToInch(15f) * 100);
-            m_pageSettings.Margins.Top = Convert.ToInt32(UnitConverter.MillimeterToInch(12.7f) * 100);
-            m_pageSettings.Margins.Bottom = Convert.ToInt32(UnitConverter.MillimeterToInch(12.7f) * 100);
+            pageSettings.Margins.Left = Convert.ToInt32(UnitConverter.MillimeterToInch(15f) * 100);
+            pageSettings.Margins.Right = Convert.ToInt32(UnitConverter.MillimeterToInch(15f) * 100);
+            pageSettings.Margins.Top = Convert.ToInt32(UnitConverter.MillimeterToInch(12.7f) * 100);
+            pageSettings.Margins.Bottom = Convert.ToInt32(UnitConverter.MillimeterToInch(12.7f) * 100);
+
+            return pageSettings;
         }
 
         private void InitControlVals()
@@ -249,11 +249,11 @@ namespace ElmeLix.GUI
         /// </summary>
         private void NewPrintDoc()
         {
-            if (m_printerSettings == null)
-                InitPrinter();
+            if (m_pageSettings == null)
+                m_pageSettings = NewA4PageSettings();
 
             m_printDoc = new PrintDocument();
-            m_printDoc.PrinterSettings = m_printerSettings;
+            m_printDoc.PrinterSettings = m_pageSettings.PrinterSettings;
             m_printDoc.DefaultPageSettings = m_pageSettings;
             m_printDoc.BeginPrint += new PrintEventHandler(printDoc_BeginPrint);
             m_printDoc.PrintPage += new PrintPageEventHandler(printDoc_PrintPage);
@@ -268,13 +268,7 @@ namespace ElmeLix.GUI
             {
                 NewPrintDoc();
 
-                PrintPreviewDialog preview = new PrintPreviewDialog();
-                preview.StartPosition = FormStartPosition.CenterScreen;
-                preview.Width = 700;
-                preview.Height = 700;
-                preview.PrintPreviewControl.Zoom = 1;
-                preview.Document = m_printDoc;
-                preview.ShowDialog();
+                ShowPreview(m_printDoc);
             }
             catch (Exception ex)
             {
@@ -291,15 +285,37 @@ namespace ElmeLix.GUI
             {
                 NewPrintDoc();
 
-                PrintDialog printDialog = new PrintDialog();
-                printDialog.PrinterSettings = m_printerSettings;
-                if (printDialog.ShowDialog() == DialogResult.OK)
-                    m_printDoc.Print();
+                PrintWithDialog(m_printDoc);
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, ResStrMsg.Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+        }
+
+        /// <summary>
+        /// The preview window of a CD print (this sheet and FrmPrintCDLabel).
+        /// </summary>
+        internal static void ShowPreview(PrintDocument printDoc)
+        {
+            PrintPreviewDialog preview = new PrintPreviewDialog();
+            preview.StartPosition = FormStartPosition.CenterScreen;
+            preview.Width = 700;
+            preview.Height = 700;
+            preview.PrintPreviewControl.Zoom = 1;
+            preview.Document = printDoc;
+            preview.ShowDialog();
+        }
+
+        /// <summary>
+        /// Prints a CD print on the printer chosen in the print dialog.
+        /// </summary>
+        internal static void PrintWithDialog(PrintDocument printDoc)
+        {
+            PrintDialog printDialog = new PrintDialog();
+            printDialog.PrinterSettings = printDoc.PrinterSettings;
+            if (printDialog.ShowDialog() == DialogResult.OK)
+                printDoc.Print();
         }
 
         #endregion

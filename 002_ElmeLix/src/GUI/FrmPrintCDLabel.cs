@@ -18,7 +18,6 @@ namespace ElmeLix.GUI
     {
         #region 멤버정의
 
-        private PrinterSettings m_printerSettings = null;
         private PageSettings m_pageSettings = null;
         private PrintDocument m_printDoc = null;
 
@@ -48,32 +47,6 @@ namespace ElmeLix.GUI
             InitControlVals();
             InitCboBiz();
             InitControls();
-        }
-
-        /// <summary>
-        /// As in FrmPrintCDDescript: run when printing, because asking for the paper sizes fails
-        /// when no printer is installed.
-        /// </summary>
-        private void InitPrinter()
-        {
-            m_printerSettings = new PrinterSettings();
-            m_pageSettings = new PageSettings();
-            m_pageSettings.PrinterSettings = m_printerSettings;
-            m_pageSettings.Landscape = false;
-
-            for (int i = 0; i < m_printerSettings.PaperSizes.Count; i++)
-            {
-                if (m_printerSettings.PaperSizes[i].PaperName == "A4")
-                {
-                    m_pageSettings.PaperSize = m_printerSettings.PaperSizes[i];
-                    break;
-                }
-            }
-
-            m_pageSettings.Margins.Left = Convert.ToInt32(UnitConverter.MillimeterToInch(15f) * 100);
-            m_pageSettings.Margins.Right = Convert.ToInt32(UnitConverter.MillimeterToInch(15f) * 100);
-            m_pageSettings.Margins.Top = Convert.ToInt32(UnitConverter.MillimeterToInch(12.7f) * 100);
-            m_pageSettings.Margins.Bottom = Convert.ToInt32(UnitConverter.MillimeterToInch(12.7f) * 100);
         }
 
         private void InitControlVals()
@@ -162,13 +135,13 @@ namespace ElmeLix.GUI
 
         private void NewPrintDoc()
         {
-            if (m_printerSettings == null)
-                InitPrinter();
+            if (m_pageSettings == null)
+                m_pageSettings = FrmPrintCDDescript.NewA4PageSettings();
 
             InitPrintVals();
 
             m_printDoc = new PrintDocument();
-            m_printDoc.PrinterSettings = m_printerSettings;
+            m_printDoc.PrinterSettings = m_pageSettings.PrinterSettings;
             m_printDoc.DefaultPageSettings = m_pageSettings;
             m_printDoc.PrintPage += new PrintPageEventHandler(printDoc_PrintPage);
         }
@@ -182,13 +155,7 @@ namespace ElmeLix.GUI
             {
                 NewPrintDoc();
 
-                PrintPreviewDialog preview = new PrintPreviewDialog();
-                preview.StartPosition = FormStartPosition.CenterScreen;
-                preview.Width = 700;
-                preview.Height = 700;
-                preview.PrintPreviewControl.Zoom = 1;
-                preview.Document = m_printDoc;
-                preview.ShowDialog();
+                FrmPrintCDDescript.ShowPreview(m_printDoc);
             }
             catch (Exception ex)
             {
@@ -205,10 +172,7 @@ namespace ElmeLix.GUI
             {
                 NewPrintDoc();
 
-                PrintDialog printDialog = new PrintDialog();
-                printDialog.PrinterSettings = m_printerSettings;
-                if (printDialog.ShowDialog() == DialogResult.OK)
-                    m_printDoc.Print();
+                FrmPrintCDDescript.PrintWithDialog(m_printDoc);
             }
             catch (Exception ex)
             {
