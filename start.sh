@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # Starts the main program (bin/PipeData.exe, built first if missing) with what it needs here:
 # - MariaDB on 127.0.0.1:3306 (the update server's Sicasmaster and the member databases), its data
-#   kept in ~/.pipedata/db; the first start makes it with the root password the program uses and
+#   kept in ~/.pipedata/db; the first start makes it with the root password the program uses, no
+#   anonymous accounts (they would shadow the member accounts for a local connection) and
 #   the Sicasmaster schema;
 # - the stand-in for the sign-in and billing server (stubs/SignIn) on 127.0.0.1:2010 with the
 #   accounts of stubs/SignIn/accounts.txt;
@@ -45,6 +46,7 @@ if ! alive "$data/mysqld.pid"; then
 ALTER USER root@localhost IDENTIFIED BY 'DB_PASSWORD_PLACEHOLDER';
 CREATE USER IF NOT EXISTS root@'127.0.0.1' IDENTIFIED BY 'DB_PASSWORD_PLACEHOLDER';
 GRANT ALL ON *.* TO root@'127.0.0.1' WITH GRANT OPTION;
+DELETE FROM mysql.global_priv WHERE User='';
 FLUSH PRIVILEGES;
 SOURCE $top/001_AutoUpdate/Sicasmaster.sql;
 SQL

@@ -5,6 +5,7 @@ using System.Diagnostics;
 using System.IO;
 using ElmeLix.Common;
 using ElmeLix.Data;
+using ElmeLix.GUI;
 using MySql.Data.MySqlClient;
 using fenriza.daolib.core;
 using fenriza.daolib.projecta;
@@ -28,12 +29,9 @@ namespace PipeData.Tests
                 "INSERT INTO libtest.item VALUES (1,'a',10),(2,'b',20),(3,'c',30);");
             foreach (string db in new string[] { "userid901", "userid902" })
                 Sql("CREATE DATABASE " + db + " DEFAULT CHARACTER SET utf8; " +
-                    "CREATE TABLE " + db + ".사업정보 (사업코드 VARCHAR(20) PRIMARY KEY, 사업명 VARCHAR(25), 발주처 VARCHAR(25), 사업시작일 DATETIME, 사업완료일 DATETIME); " +
-                    "CREATE TABLE " + db + ".이상정보 (보고서번호 VARCHAR(30), 이상번호 VARCHAR(36) PRIMARY KEY, 주행방향 VARCHAR(10), 거리 FLOAT, 등급 VARCHAR(1), " +
-                    "이상항목 VARCHAR(20), 사분면 VARCHAR(10), 비고 VARCHAR(50), 이상그림 MEDIUMBLOB, 이상그림위치 VARCHAR(10));");
+                    "CREATE TABLE " + db + ".사업정보 (사업코드 VARCHAR(20) PRIMARY KEY, 사업명 VARCHAR(25), 발주처 VARCHAR(25), 사업시작일 DATETIME, 사업완료일 DATETIME);");
             Sql("INSERT INTO userid901.사업정보 VALUES ('P-A','하수A','시청A','2020-03-01','2020-09-30'); " +
-                "INSERT INTO userid902.사업정보 VALUES ('P-B','하수B','시청B','2021-04-01','2021-10-31'); " +
-                "INSERT INTO userid902.이상정보 (보고서번호,이상번호,주행방향,거리,등급,이상항목) VALUES ('R1','D2','상류',2.5,'대','파손');");
+                "INSERT INTO userid902.사업정보 VALUES ('P-B','하수B','시청B','2021-04-01','2021-10-31');");
 
             // FrmMain sets this connection at start-up; the member readers take its server.
             MySqlAdmin.Instance.SetDBConnString("127.0.0.1", "3306", "libtest", "root", Pwd);
@@ -83,14 +81,26 @@ namespace PipeData.Tests
         }
 
         [Fact]
-        public void DefectMgr_GetItem_ReadsTheNamedMemberDatabase_NullWhenNoneMatches()
+        public void DefectMgr_GetItem_ReadsTheMemberDatabaseWithTheMembersOwnAccount_NullWhenNoneMatches()
         {
-            var item = DefectMgr.GetItem("userid902", "root", Pwd, "이상번호='D2'");
+            // The member's database and account, made as the program makes them.
+            Sql(FrmManageRptNet.GetCreateDBQuery("userid903", "userid903", "pw903") +
+                "INSERT INTO userid903.사업정보 (사업코드) VALUES ('P-C'); " +
+                "INSERT INTO userid903.보고서정보 (사업코드,보고서번호) VALUES ('P-C','R1'); " +
+                "INSERT INTO userid903.이상정보 (보고서번호,이상번호,주행방향,거리,등급,이상항목) VALUES ('R1','D2','상류',2.5,'대','파손');");
+            try
+            {
+                var item = DefectMgr.GetItem("userid903", "userid903", "pw903", "이상번호='D2'");
 
-            Assert.Equal("R1", item.보고서번호);
-            Assert.Equal(2.5f, item.거리);
-            Assert.Equal("파손", item.이상항목);
-            Assert.Null(DefectMgr.GetItem("userid901", "root", Pwd, "이상번호='D2'"));
+                Assert.Equal("R1", item.보고서번호);
+                Assert.Equal(2.5f, item.거리);
+                Assert.Equal("파손", item.이상항목);
+                Assert.Null(DefectMgr.GetItem("userid903", "userid903", "pw903", "이상번호='D9'"));
+            }
+            finally
+            {
+                Sql("DROP DATABASE userid903; DROP USER 'userid903';");
+            }
         }
 
         [Fact]

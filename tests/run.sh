@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Builds everything and runs all tests: starts MariaDB on 127.0.0.1:3306 (root password as the
-# program uses it, with the Sicasmaster schema) and Xvfb, then runs the xunit console runner
-# under Mono and prints "N passed, N failed".
+# program uses it, no anonymous accounts, with the Sicasmaster schema) and Xvfb, then runs the
+# xunit console runner under Mono and prints "N passed, N failed".
 set -u
 cd "$(dirname "$0")/.."
 top=$(pwd)
@@ -20,6 +20,7 @@ mariadb --no-defaults -uroot --socket="$run/mysqld.sock" <<SQL || exit 1
 ALTER USER root@localhost IDENTIFIED BY 'DB_PASSWORD_PLACEHOLDER';
 CREATE USER IF NOT EXISTS root@'127.0.0.1' IDENTIFIED BY 'DB_PASSWORD_PLACEHOLDER';
 GRANT ALL ON *.* TO root@'127.0.0.1' WITH GRANT OPTION;
+DELETE FROM mysql.global_priv WHERE User='';
 FLUSH PRIVILEGES;
 SOURCE $top/001_AutoUpdate/Sicasmaster.sql;
 SQL
