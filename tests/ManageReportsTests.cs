@@ -122,6 +122,20 @@ namespace PipeData.Tests
             }
         }
 
+        // Clicks a link in the middle of where it is shown, through the control's own mouse handling;
+        // the modal windows it opens are answered in order, and their texts returned.
+        private static string[] ClickLink(Form frm, string link, params Action<Form>[] answers)
+        {
+            LinkLabel lnk = Field<LinkLabel>(frm, link);
+            object[] at = { new MouseEventArgs(MouseButtons.Left, 1, lnk.Width / 2, lnk.Height / 2, 0) };
+            using (ModalDriver driver = new ModalDriver(answers))
+            {
+                typeof(LinkLabel).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lnk, at);
+                typeof(LinkLabel).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lnk, at);
+                return driver.Seen.ToArray();
+            }
+        }
+
         private static void Select(Form frm, string grid, params string[] reportNos)
         {
             XDataGrid dgv = Field<XDataGrid>(frm, grid);
@@ -160,7 +174,7 @@ namespace PipeData.Tests
                 Assert.Equal("B1", Field<ComboBox>(frm, "cboOutBiz").SelectedValue);
 
                 // "Select all", then again: R1 is there already, is warned about and left; R2 goes over.
-                Run(frm, "lnkSelAllCurRpt_LinkClicked");
+                ClickLink(frm, "lnkSelAllCurRpt");
                 Assert.Equal(2, Field<XDataGrid>(frm, "m_dgvCurRpt").SelectedRows.Count);
                 Assert.Equal(new[] { Duplicate, "내보내기 작업 완료." }, Run(frm, "btnExport_Click", ModalDriver.Click("OK"), ModalDriver.Click("OK")));
                 Assert.Equal("R1,R2", Keys(target, "보고서정보", "보고서번호"));
@@ -271,7 +285,7 @@ namespace PipeData.Tests
                 Assert.Equal("D1,D3,D4", ServerKeys("이상정보", "이상번호"));
                 Assert.Equal(37.5, Sql("SELECT 시작맨홀위도 FROM " + MemberDB + ".보고서정보 WHERE 보고서번호='R1'"));
 
-                Run(frm, "lnkSelAllCurRpt_LinkClicked");
+                ClickLink(frm, "lnkSelAllCurRpt");
                 Assert.Equal(new[] { Duplicate, "내보내기 작업 완료." }, Run(frm, "btnExport_Click", ModalDriver.Click("OK"), ModalDriver.Click("OK")));
                 Assert.Equal("R1,R2,R3,R4", ServerKeys("보고서정보", "보고서번호"));
                 Assert.Equal("D1,D2,D3,D4", ServerKeys("이상정보", "이상번호"));
@@ -313,7 +327,7 @@ namespace PipeData.Tests
             {
                 // The last business, B3, is shown; B2 is chosen and deleted.
                 Field<ComboBox>(frm, "cboOutBiz").SelectedValue = "B2";
-                Run(frm, "lnkDelOutBiz_LinkClicked", ModalDriver.Click("Yes"));
+                ClickLink(frm, "lnkDelOutCustomer", ModalDriver.Click("Yes"));
                 Assert.Equal("B3", ServerKeys("사업정보", "사업코드"));
                 Assert.Equal("R5", ServerKeys("보고서정보", "보고서번호"));
                 Assert.Equal("D5", ServerKeys("이상정보", "이상번호"));
@@ -332,7 +346,7 @@ namespace PipeData.Tests
             try
             {
                 Select(frm, "m_dgvOutRpt", "R3");
-                Run(frm, "lnkDelOutRpt_LinkClicked");
+                ClickLink(frm, "lnkDelOutRpt");
                 Assert.Equal("B2", ServerKeys("사업정보", "사업코드"));
                 Assert.Equal("R4", ServerKeys("보고서정보", "보고서번호"));
                 Assert.Equal("D4", ServerKeys("이상정보", "이상번호"));

@@ -245,7 +245,7 @@ namespace ElmeLix.GUI
             this.lnkDelOutRpt.LinkColor = System.Drawing.Color.BlueViolet;
             this.lnkDelOutRpt.Location = new System.Drawing.Point(636, 97);
             this.lnkDelOutRpt.Name = "lnkDelOutRpt";
-            this.lnkDelOutRpt.Size = new System.Drawing.Size(130, 11);
+            this.lnkDelOutRpt.Size = new System.Drawing.Size(130, 16);
             this.lnkDelOutRpt.TabIndex = 335;
             this.lnkDelOutRpt.TabStop = true;
             this.lnkDelOutRpt.Text = "  선택 보고서 삭제";
@@ -260,7 +260,7 @@ namespace ElmeLix.GUI
             this.lnkDelOutCustomer.LinkColor = System.Drawing.Color.BlueViolet;
             this.lnkDelOutCustomer.Location = new System.Drawing.Point(806, 65);
             this.lnkDelOutCustomer.Name = "lnkDelOutCustomer";
-            this.lnkDelOutCustomer.Size = new System.Drawing.Size(112, 11);
+            this.lnkDelOutCustomer.Size = new System.Drawing.Size(112, 16);
             this.lnkDelOutCustomer.TabIndex = 334;
             this.lnkDelOutCustomer.TabStop = true;
             this.lnkDelOutCustomer.Text = "  사업정보 삭제";
@@ -284,7 +284,7 @@ namespace ElmeLix.GUI
             this.lnkSelAllCurRpt.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lnkSelAllCurRpt.Location = new System.Drawing.Point(12, 97);
             this.lnkSelAllCurRpt.Name = "lnkSelAllCurRpt";
-            this.lnkSelAllCurRpt.Size = new System.Drawing.Size(130, 11);
+            this.lnkSelAllCurRpt.Size = new System.Drawing.Size(130, 16);
             this.lnkSelAllCurRpt.TabIndex = 329;
             this.lnkSelAllCurRpt.TabStop = true;
             this.lnkSelAllCurRpt.Text = "  모든 보고서 선택";
@@ -298,7 +298,7 @@ namespace ElmeLix.GUI
             this.lnkSelAllOutRpt.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lnkSelAllOutRpt.Location = new System.Drawing.Point(501, 97);
             this.lnkSelAllOutRpt.Name = "lnkSelAllOutRpt";
-            this.lnkSelAllOutRpt.Size = new System.Drawing.Size(130, 11);
+            this.lnkSelAllOutRpt.Size = new System.Drawing.Size(130, 16);
             this.lnkSelAllOutRpt.TabIndex = 330;
             this.lnkSelAllOutRpt.TabStop = true;
             this.lnkSelAllOutRpt.Text = "  모든 보고서 선택";

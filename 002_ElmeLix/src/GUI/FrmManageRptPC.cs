@@ -864,7 +864,7 @@ namespace ElmeLix.GUI
             this.lnkSelAllCurRpt.LinkColor = System.Drawing.Color.Blue;
             this.lnkSelAllCurRpt.Location = new System.Drawing.Point(12, 97);
             this.lnkSelAllCurRpt.Name = "lnkSelAllCurRpt";
-            this.lnkSelAllCurRpt.Size = new System.Drawing.Size(130, 11);
+            this.lnkSelAllCurRpt.Size = new System.Drawing.Size(130, 16);
             this.lnkSelAllCurRpt.TabIndex = 330;
             this.lnkSelAllCurRpt.TabStop = true;
             this.lnkSelAllCurRpt.Text = "  모든 보고서 선택";
@@ -878,7 +878,7 @@ namespace ElmeLix.GUI
             this.lnkSelAllOutRpt.ImageAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.lnkSelAllOutRpt.Location = new System.Drawing.Point(501, 97);
             this.lnkSelAllOutRpt.Name = "lnkSelAllOutRpt";
-            this.lnkSelAllOutRpt.Size = new System.Drawing.Size(130, 11);
+            this.lnkSelAllOutRpt.Size = new System.Drawing.Size(130, 16);
             this.lnkSelAllOutRpt.TabIndex = 331;
             this.lnkSelAllOutRpt.TabStop = true;
             this.lnkSelAllOutRpt.Text = "  모든 보고서 선택";
