@@ -27,7 +27,8 @@ namespace PipeData.Tests
         {
             foreach (Form f in Application.OpenForms)
             {
-                if (!f.Modal || !f.Visible || m_answers.Count == 0)
+                // A modal window under another one is disabled while that one is open.
+                if (!f.Modal || !f.Visible || !f.Enabled || m_answers.Count == 0)
                     continue;
                 FieldInfo text = f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic);
                 Seen.Add(text != null ? (string)text.GetValue(f) : f.Text);

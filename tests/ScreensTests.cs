@@ -142,6 +142,27 @@ namespace PipeData.Tests
         }
 
         [Fact]
+        public void Biz_ClosedDetailsDialogs_AreNotLeftToTheFinalizer()
+        {
+            // The job list opens its details dialog several times; each time the dialog refuses an
+            // empty code (a message box it owns, answered by a driver of its own while the first
+            // waits in the click) and is cancelled.
+            FrmBiz frm = new FrmBiz(null);
+            frm.Show();
+            Action<Form> refuse = f => { using (new ModalDriver(ModalDriver.Click("OK"))) ModalDriver.Click("확인")(f); };
+            for (int i = 0; i < 8; i++)
+                using (new ModalDriver(refuse, ModalDriver.Click("취소")))
+                    frm.ShowFrmBizDetails(FormMode.Add);
+            frm.Close();
+            frm = null;
+
+            // A dialog left undisposed is disposed on the finalizer thread (here, or when the run
+            // unloads), where its layout meets fonts already finalized and the process ends.
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+        }
+
+        [Fact]
         public void XMLCode_SavedRowIsOfferedInBusinessDialog()
         {
             FrmXMLCode frm = new FrmXMLCode(null, "발주처");

@@ -88,9 +88,9 @@ namespace ElmeLix.GUI
                 }
                 else
                 {
-                    FrmBizDetails frm = new FrmBizDetails(mode, drBiz);
-                    if (frm.ShowDialog() != DialogResult.OK)
-                        return;
+                    using (FrmBizDetails frm = new FrmBizDetails(mode, drBiz))
+                        if (frm.ShowDialog() != DialogResult.OK)
+                            return;
                 }
             }
             catch (Exception err)

@@ -209,7 +209,9 @@ namespace ElmeLix.GUI
             if (!Net.NetClient.Instance.IsConnected)
             {
                 FrmLogin frm = new FrmLogin();
-                if (frm.ShowDialog() == DialogResult.OK)
+                DialogResult result = frm.ShowDialog();
+                frm.Dispose();
+                if (result == DialogResult.OK)
                 {
                     tslbUserID.Text = "사용자 : " + Net.NetClient.Instance.UserID;
                     Net.NetClient.Instance.Connect(Constant.ServerIP, 2010, Net.NetClient.Instance.UserID, Net.NetClient.Instance.UserPwd);
@@ -447,6 +449,7 @@ namespace ElmeLix.GUI
             {
                 FrmManageRptPC frm = new FrmManageRptPC();
                 frm.ShowDialog();
+                frm.Dispose();
 
                 ShowFrmBiz();
             }
@@ -470,6 +473,7 @@ namespace ElmeLix.GUI
             {
                 FrmManageRptNet frm = new FrmManageRptNet();
                 frm.ShowDialog();
+                frm.Dispose();
 
                 ShowFrmBiz();
             }
