@@ -123,16 +123,15 @@ namespace PipeData.Tests
         }
 
         // Clicks a link in the middle of where it is shown, through the control's own mouse handling;
-        // the modal windows it opens are answered in order, and their texts returned.
-        private static string[] ClickLink(Form frm, string link, params Action<Form>[] answers)
+        // the modal windows it opens are answered in order.
+        private static void ClickLink(Form frm, string link, params Action<Form>[] answers)
         {
             LinkLabel lnk = Field<LinkLabel>(frm, link);
             object[] at = { new MouseEventArgs(MouseButtons.Left, 1, lnk.Width / 2, lnk.Height / 2, 0) };
-            using (ModalDriver driver = new ModalDriver(answers))
+            using (new ModalDriver(answers))
             {
                 typeof(LinkLabel).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lnk, at);
                 typeof(LinkLabel).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(lnk, at);
-                return driver.Seen.ToArray();
             }
         }
 
