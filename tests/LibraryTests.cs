@@ -3,6 +3,7 @@ using System.Data;
 using System.Data.OleDb;
 using System.Diagnostics;
 using System.IO;
+using System.Threading;
 using ElmeLix.Common;
 using ElmeLix.Data;
 using ElmeLix.GUI;
@@ -78,6 +79,12 @@ namespace PipeData.Tests
 
             admin.DeleteRow("item", "id=4");
             Assert.Equal(0, admin.GetRowCnt("item", "id=4"));
+
+            // A prepared command runs on the connection the call opens.
+            MySqlCommand update = new MySqlCommand("UPDATE item SET qty=@qty WHERE id=1");
+            update.Parameters.AddWithValue("@qty", 11);
+            admin.ExecuteSQL(update);
+            Assert.Equal(11, Convert.ToInt32(admin.ExecuteScalar(new MySqlCommand("SELECT qty FROM item WHERE id=1"))));
         }
 
         [Fact]
@@ -112,6 +119,15 @@ namespace PipeData.Tests
             Assert.Equal("시청B", item.발주처);
             Assert.Equal(new DateTime(2021, 4, 1).ToString().Remove(10), item.사업시작일);
             Assert.Equal(new DateTime(2021, 10, 31).ToString().Remove(10), item.사업완료일);
+
+            // Only the code itself matches, not a code it is part of.
+            Assert.Null(ProjectMgr.GetItem("P-"));
+
+            // An ongoing business has no completion date yet.
+            Sql("INSERT INTO userid901.사업정보 (사업코드,사업명,사업시작일) VALUES ('P-C','하수C','2022-05-01');");
+            item = ProjectMgr.GetItem("P-C");
+            Assert.Equal("하수C", item.사업명);
+            Assert.Equal("", item.사업완료일);
         }
 
         [Fact]
@@ -192,6 +208,8 @@ namespace PipeData.Tests
             Assert.Equal(30, mgr.GetMaxValue(Provider, m_src, "보고서정보", "연장"));
             Assert.Equal((60.5).ToString(), mgr.GetSumValue(Provider, m_src, "보고서정보", "연장"));
             Assert.Equal("시청", mgr.GetColumnValue(Provider, m_src, "사업정보", "발주처", "사업코드='B1'"));
+            Assert.Equal("", mgr.GetColumnValue(Provider, m_src, "사업정보", "발주처", "사업코드='B7'"));
+            Assert.Equal(0, mgr.GetMaxValue(Provider, m_dest, "보고서정보", "연장"));
 
             DataTable page = mgr.GetDataSet(Provider, m_src, "보고서정보", "보고서번호,연장", "사업코드='B1' ORDER BY 보고서번호", 1, 2).Tables["보고서정보"];
             Assert.Equal(2, page.Rows.Count);
@@ -210,6 +228,35 @@ namespace PipeData.Tests
 
             mgr.DeleteRow(Provider, m_src, "사업정보", "사업코드='B9'");
             Assert.Equal(0, mgr.GetRowCnt(Provider, m_src, "사업정보", "사업코드='B9'"));
+
+            // Values given beside the text go in as parameters, quotes and all.
+            mgr.InsertRow(Provider, m_src, "사업정보", "사업코드,사업명", "?,?", "B'8", "옛이름");
+            mgr.UpdateRow(Provider, m_src, "사업정보", "사업명=?", "사업코드=?", "O'Neil", "B'8");
+            Assert.Equal("O'Neil", mgr.GetColumnValue(Provider, m_src, "사업정보", "사업명", "사업코드=?", "B'8"));
+            Assert.Single(mgr.GetDataSet(Provider, m_src, "사업정보", "사업코드", "사업명=?", "O'Neil").Tables[0].Rows);
+            mgr.DeleteRow(Provider, m_src, "사업정보", "사업코드=?", "B'8");
+            Assert.Equal(0, mgr.GetRowCnt(Provider, m_src, "사업정보", "사업코드=?", "B'8"));
+        }
+
+        [Fact]
+        public void OleMgr_TwoThreadsAtOnce_EachKeepsItsOwnConnection()
+        {
+            Exception error = null;
+            ThreadStart reads = () =>
+            {
+                try
+                {
+                    for (int i = 0; i < 200; i++)
+                        Assert.Equal(3, OleMgr.Instance.GetRowCnt(Provider, m_src, "보고서정보"));
+                }
+                catch (Exception ex) { error = ex; }
+            };
+            Thread other = new Thread(reads);
+            other.Start();
+            reads();
+            other.Join();
+
+            Assert.Null(error);
         }
 
         [Fact]

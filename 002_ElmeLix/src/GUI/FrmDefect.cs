@@ -952,7 +952,7 @@ namespace ElmeLix.GUI
 
         private void m_dgvDefect_LinkClicked(int nCol, int nRow)
         {
-            string columnValue = OleMgr.Instance.GetColumnValue(Constant.Provider, Constant.DataSource, "보고서정보", "동영상파일", "보고서번호='" + EscapeSql(this.m_FKCode) + "'");
+            string columnValue = OleMgr.Instance.GetColumnValue(Constant.Provider, Constant.DataSource, "보고서정보", "동영상파일", "보고서번호=?", this.m_FKCode);
             if (!File.Exists(columnValue))
             {
                 MessageBox.Show("파일이 존재하지 않습니다.");
@@ -1022,7 +1022,7 @@ namespace ElmeLix.GUI
                 {
                     // Writes the chosen path back to the report before playback, so the next link
                     // click finds it. A failed write is ignored so the video still opens.
-                    OleMgr.Instance.UpdateRow(Constant.Provider, Constant.DataSource, "보고서정보", "동영상파일='" + EscapeSql(sFilePath) + "'", "보고서번호='" + EscapeSql(this.m_FKCode) + "'");
+                    OleMgr.Instance.UpdateRow(Constant.Provider, Constant.DataSource, "보고서정보", "동영상파일=?", "보고서번호=?", sFilePath, this.m_FKCode);
                 }
                 catch
                 {
@@ -1312,7 +1312,7 @@ namespace ElmeLix.GUI
             this.m_ticker.Tick += new EventHandler(this.ticker_Tick);
             this.InitContextMenu();
             this.m_DShow = new DShow(this, false, 0x8001, this.pbxAvi);
-            string columnValue = OleMgr.Instance.GetColumnValue(Constant.Provider, Constant.DataSource, "보고서정보", "동영상파일", "보고서번호='" + EscapeSql(this.m_FKCode) + "'");
+            string columnValue = OleMgr.Instance.GetColumnValue(Constant.Provider, Constant.DataSource, "보고서정보", "동영상파일", "보고서번호=?", this.m_FKCode);
             if ((columnValue != null) && (columnValue.Length > 0))
             {
                 if (this.m_PKCode.Length > 0)

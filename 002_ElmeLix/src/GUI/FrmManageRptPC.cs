@@ -154,11 +154,9 @@ namespace ElmeLix.GUI
 
 		private void BindDgvOutRptByFKCode(string FKCode)
 		{
-			// GetDataSet takes the bare condition without WHERE. Quotes are doubled the same way.
-			string filter = String.Format("사업코드='{0}'", (FKCode ?? "").Replace("'", "''"));
-
+			// GetDataSet takes the bare condition without WHERE; the code goes in as a parameter.
 			m_dgvOutRpt.DataSource = OleMgr.Instance.GetDataSet(Constant.Provider, txtOutProj.Text.Trim(),
-								"보고서정보", DBHelper.dicColsString["보고서정보"], filter).Tables[0].DefaultView;
+								"보고서정보", DBHelper.dicColsString["보고서정보"], "사업코드=?", FKCode ?? "").Tables[0].DefaultView;
 		}
 		#endregion
 

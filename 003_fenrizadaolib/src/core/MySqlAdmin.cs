@@ -117,7 +117,7 @@ namespace fenriza.daolib.core
             object obj = this.ExecuteScalar(sQuery);
 
             if (obj is System.DBNull)
-                return 1;
+                return 0;
             else
                 return Convert.ToInt32(obj);
         }

@@ -106,6 +106,8 @@ namespace fenriza.daolib.core
             {
                 dbconn = new MySqlConnection(m_sConn);
 
+                cmd.Connection = dbconn;
+
                 dbconn.Open();
 
                 cmd.ExecuteNonQuery();
@@ -145,6 +147,9 @@ namespace fenriza.daolib.core
             }
             catch
             {
+                if (dbconn != null)
+                    dbconn.Close();
+
                 throw;
             }
         }
@@ -184,6 +189,8 @@ namespace fenriza.daolib.core
             try
             {
                 dbconn = new MySqlConnection(m_sConn);
+
+                cmd.Connection = dbconn;
 
                 dbconn.Open();
 

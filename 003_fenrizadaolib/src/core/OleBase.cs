@@ -7,14 +7,13 @@ namespace fenriza.daolib.core
 {
 	public class OleBase
 	{
-		private OleDbConnection dbconn;
-
 		public OleBase()
 		{
 		}
 
-		public void ExecuteSQL(String sConn, String sQuery)
+		public void ExecuteSQL(String sConn, String sQuery, params object[] values)
 		{
+            OleDbConnection dbconn = null;
             OleDbCommand dbcmd = null;
 
             try
@@ -22,6 +21,10 @@ namespace fenriza.daolib.core
                 dbconn = new OleDbConnection(sConn.ToString());
 
                 dbcmd = new OleDbCommand(sQuery, dbconn);
+
+                // values go to the ? placeholders in order, as parameters.
+                foreach (object value in values)
+                    dbcmd.Parameters.AddWithValue("?", value);
 
                 dbconn.Open();
 
@@ -43,8 +46,9 @@ namespace fenriza.daolib.core
             }
 		}
 
-        public OleDbDataReader ExecuteQuery(String sConn, String sQuery)
+        public OleDbDataReader ExecuteQuery(String sConn, String sQuery, params object[] values)
         {
+            OleDbConnection dbconn = null;
             OleDbCommand dbcmd = null;
             OleDbDataReader dbdr = null;
 
@@ -54,6 +58,9 @@ namespace fenriza.daolib.core
 
                 dbcmd = new OleDbCommand(sQuery, dbconn);
 
+                foreach (object value in values)
+                    dbcmd.Parameters.AddWithValue("?", value);
+
                 dbconn.Open();
 
                 dbdr = dbcmd.ExecuteReader(CommandBehavior.CloseConnection);
@@ -62,12 +69,16 @@ namespace fenriza.daolib.core
             }
             catch
             {
+                if (dbconn != null)
+                    dbconn.Close();
+
                 throw;
             }
         }
 
-        public object ExecuteScalar(String sConn, String sQuery)
+        public object ExecuteScalar(String sConn, String sQuery, params object[] values)
         {
+            OleDbConnection dbconn = null;
             OleDbCommand dbcmd = null;
 
             try
@@ -75,6 +86,9 @@ namespace fenriza.daolib.core
                 dbconn = new OleDbConnection(sConn.ToString());
 
                 dbcmd = new OleDbCommand(sQuery, dbconn);
+
+                foreach (object value in values)
+                    dbcmd.Parameters.AddWithValue("?", value);
 
                 dbconn.Open();
 
@@ -96,8 +110,9 @@ namespace fenriza.daolib.core
             }
         }
 
-        public DataSet ExecuteQuerySet(String sConn, String sQuery, String sTable)
+        public DataSet ExecuteQuerySet(String sConn, String sQuery, String sTable, params object[] values)
         {
+            OleDbConnection dbconn = null;
             OleDbCommand dbcmd = null;
             OleDbDataReader dbdr = null;
             DataSet rds = new DataSet();
@@ -107,6 +122,9 @@ namespace fenriza.daolib.core
                 dbconn = new OleDbConnection(sConn.ToString());
 
                 dbcmd = new OleDbCommand(sQuery, dbconn);
+
+                foreach (object value in values)
+                    dbcmd.Parameters.AddWithValue("?", value);
 
                 dbconn.Open();
 
@@ -140,8 +158,9 @@ namespace fenriza.daolib.core
             }
         }
 
-        public DataSet ExecuteQuerySet(String sConn, String sQuery, String sTable, int nStartRecord, int nRecordCnt)
+        public DataSet ExecuteQuerySet(String sConn, String sQuery, String sTable, int nStartRecord, int nRecordCnt, params object[] values)
         {
+            OleDbConnection dbconn = null;
             OleDbCommand dbcmd = null;
             DataSet rds = new DataSet();
 
@@ -150,6 +169,9 @@ namespace fenriza.daolib.core
                 dbconn = new OleDbConnection(sConn.ToString());
 
                 dbcmd = new OleDbCommand(sQuery, dbconn);
+
+                foreach (object value in values)
+                    dbcmd.Parameters.AddWithValue("?", value);
 
                 OleDbDataAdapter dataadapter = new OleDbDataAdapter();
                 dataadapter.SelectCommand = dbcmd;
@@ -178,6 +200,7 @@ namespace fenriza.daolib.core
 
         public DataTable ExecuteQueryTable(String sConn, String sQuery)
         {
+            OleDbConnection dbconn = null;
             OleDbCommand dbcmd = null;
             OleDbDataReader dbdr = null;
             DataTable dt = new DataTable();

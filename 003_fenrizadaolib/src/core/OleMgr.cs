@@ -7,16 +7,20 @@ namespace fenriza.daolib.core
 	public class OleMgr : OleBase
 	{
 		private static OleMgr m_instance;
+		private static readonly object m_lock = new object();
 
 		public static OleMgr Instance
 		{
 			get 
 			{
-				if (m_instance == null)
+				lock (m_lock)
 				{
-					m_instance = new OleMgr();
+					if (m_instance == null)
+					{
+						m_instance = new OleMgr();
+					}
+					return m_instance;
 				}
-				return m_instance;
 			}
 		}
 
@@ -46,10 +50,11 @@ namespace fenriza.daolib.core
 			return Convert.ToInt32(this.ExecuteScalar(CreateDBConnString(sProvider, sDatasource), sQuery));
 		}
 
-        public int GetRowCnt(String sProvider, String sDatasource, String sTable, String sCondition)
+        // Each ? in sCondition (or sValues) takes the next of values as a parameter; so in the methods below.
+        public int GetRowCnt(String sProvider, String sDatasource, String sTable, String sCondition, params object[] values)
 		{
 			String sQuery = "SELECT count(*) FROM " + sTable + " WHERE " + sCondition;
-			return Convert.ToInt32(this.ExecuteScalar(CreateDBConnString(sProvider, sDatasource), sQuery));
+			return Convert.ToInt32(this.ExecuteScalar(CreateDBConnString(sProvider, sDatasource), sQuery, values));
 		}
 
         public OleDbDataReader GetDataReader(String sProvider, String sDatasource, String sTable, String sColumns)
@@ -58,10 +63,10 @@ namespace fenriza.daolib.core
             return this.ExecuteQuery(CreateDBConnString(sProvider, sDatasource), sQuery);
         }
 
-		public OleDbDataReader GetDataReader(String sProvider, String sDatasource, String sTable, String sColumns, String sCondition)
+		public OleDbDataReader GetDataReader(String sProvider, String sDatasource, String sTable, String sColumns, String sCondition, params object[] values)
 		{
 			String sQuery = "SELECT " + sColumns + " FROM " + sTable + " WHERE " + sCondition;
-			return this.ExecuteQuery(CreateDBConnString(sProvider, sDatasource), sQuery);
+			return this.ExecuteQuery(CreateDBConnString(sProvider, sDatasource), sQuery, values);
 		}
 
         public DataSet GetDataSet(String sProvider, String sDatasource, String sTable, String sColumns)
@@ -70,10 +75,10 @@ namespace fenriza.daolib.core
             return this.ExecuteQuerySet(CreateDBConnString(sProvider, sDatasource), sQuery, sTable);
         }
 
-		public DataSet GetDataSet(String sProvider, String sDatasource, String sTable, String sColumns, String sCondition)
+		public DataSet GetDataSet(String sProvider, String sDatasource, String sTable, String sColumns, String sCondition, params object[] values)
 		{			
 			String sQuery = "SELECT " + sColumns + " FROM " + sTable + " WHERE " + sCondition;			
-			return this.ExecuteQuerySet(CreateDBConnString(sProvider, sDatasource), sQuery, sTable);
+			return this.ExecuteQuerySet(CreateDBConnString(sProvider, sDatasource), sQuery, sTable, values);
 		}
 
         public DataSet GetDataSet(String sProvider, String sDatasource, String sTable, String sColumns, int nStartRecord, int nRecordCnt)
@@ -82,10 +87,10 @@ namespace fenriza.daolib.core
             return this.ExecuteQuerySet(CreateDBConnString(sProvider, sDatasource), sQuery, sTable, nStartRecord, nRecordCnt);
         }
 
-		public DataSet GetDataSet(String sProvider, String sDatasource, String sTable, String sColumns, String sCondition, int nStartRecord, int nRecordCnt)
+		public DataSet GetDataSet(String sProvider, String sDatasource, String sTable, String sColumns, String sCondition, int nStartRecord, int nRecordCnt, params object[] values)
 		{			
 			String sQuery = "SELECT " + sColumns + " FROM " + sTable + " WHERE " + sCondition;
-			return this.ExecuteQuerySet(CreateDBConnString(sProvider, sDatasource), sQuery, sTable, nStartRecord, nRecordCnt);
+			return this.ExecuteQuerySet(CreateDBConnString(sProvider, sDatasource), sQuery, sTable, nStartRecord, nRecordCnt, values);
 		}
 
         public int GetMaxValue(String sProvider, String sDatasource, String sTable, String sColumn)
@@ -94,7 +99,7 @@ namespace fenriza.daolib.core
             object obj = this.ExecuteScalar(CreateDBConnString(sProvider, sDatasource), sQuery);
 
             if (obj is System.DBNull)
-                return 1;
+                return 0;
             else
                 return Convert.ToInt32(obj);
         }
@@ -111,28 +116,28 @@ namespace fenriza.daolib.core
             return this.ExecuteScalar(CreateDBConnString(sProvider, sDatasource), sQuery).ToString();
         }
 
-		public String GetColumnValue(String sProvider, String sDatasource, String sTable, String sColumn, String sCondition)
+		public String GetColumnValue(String sProvider, String sDatasource, String sTable, String sColumn, String sCondition, params object[] values)
 		{
 			String sQuery = "SELECT " + sColumn + " FROM " + sTable + " WHERE " + sCondition;
-			return this.ExecuteScalar(CreateDBConnString(sProvider, sDatasource), sQuery).ToString();
+			return Convert.ToString(this.ExecuteScalar(CreateDBConnString(sProvider, sDatasource), sQuery, values));
 		}
 		
-		public void InsertRow(String sProvider, String sDatasource, String sTable, String sColumns, String sValues)
+		public void InsertRow(String sProvider, String sDatasource, String sTable, String sColumns, String sValues, params object[] values)
 		{
 			String sQuery = "INSERT INTO " + sTable + " (" + sColumns + ") VALUES(" + sValues + ")";
-			this.ExecuteSQL(CreateDBConnString(sProvider, sDatasource), sQuery);
+			this.ExecuteSQL(CreateDBConnString(sProvider, sDatasource), sQuery, values);
 		}
 
-		public void UpdateRow(String sProvider, String sDatasource, String sTable, String sColumnsAndValues, String sCondition)
+		public void UpdateRow(String sProvider, String sDatasource, String sTable, String sColumnsAndValues, String sCondition, params object[] values)
 		{
 			String sQuery = "UPDATE " + sTable + " SET " + sColumnsAndValues + " WHERE " + sCondition;
-			this.ExecuteSQL(CreateDBConnString(sProvider, sDatasource), sQuery);
+			this.ExecuteSQL(CreateDBConnString(sProvider, sDatasource), sQuery, values);
 		}
 		
-		public void DeleteRow(String sProvider, String sDatasource, String sTable, String sCondition)
+		public void DeleteRow(String sProvider, String sDatasource, String sTable, String sCondition, params object[] values)
 		{
 			String sQuery = "DELETE FROM " + sTable + " WHERE " + sCondition;
-			this.ExecuteSQL(CreateDBConnString(sProvider, sDatasource), sQuery);
+			this.ExecuteSQL(CreateDBConnString(sProvider, sDatasource), sQuery, values);
 		}		
 	}
 }

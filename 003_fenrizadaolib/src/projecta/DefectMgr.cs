@@ -21,21 +21,26 @@ namespace fenriza.daolib.projecta
 
             MySqlDataReader objDr = dbMng.GetDataReader("이상정보", "보고서번호,이상번호,주행방향,거리,등급,이상항목,사분면,비고,이상그림위치", sCondition);
 
-            while (objDr.Read())
+            try
             {
-                objItem = new fenriza.daolib.projecta.DefectBean();
-                objItem.보고서번호 = objDr["보고서번호"].ToString();
-                objItem.이상번호 = objDr["이상번호"].ToString();
-                objItem.주행방향 = objDr["주행방향"].ToString();
-                objItem.거리 = (float)objDr["거리"];
-                objItem.등급 = objDr["등급"].ToString();
-                objItem.이상항목 = objDr["이상항목"].ToString();
-                objItem.사분면 = objDr["사분면"].ToString();
-                objItem.비고 = objDr["비고"].ToString();
-                objItem.이상그림위치 = objDr["이상그림위치"].ToString();
+                while (objDr.Read())
+                {
+                    objItem = new fenriza.daolib.projecta.DefectBean();
+                    objItem.보고서번호 = objDr["보고서번호"].ToString();
+                    objItem.이상번호 = objDr["이상번호"].ToString();
+                    objItem.주행방향 = objDr["주행방향"].ToString();
+                    objItem.거리 = (float)objDr["거리"];
+                    objItem.등급 = objDr["등급"].ToString();
+                    objItem.이상항목 = objDr["이상항목"].ToString();
+                    objItem.사분면 = objDr["사분면"].ToString();
+                    objItem.비고 = objDr["비고"].ToString();
+                    objItem.이상그림위치 = objDr["이상그림위치"].ToString();
+                }
             }
-
-            objDr.Close();
+            finally
+            {
+                objDr.Close();
+            }
 
             return objItem;
         }
@@ -55,21 +60,26 @@ namespace fenriza.daolib.projecta
                 objDr = OleMgr.Instance.GetDataReader(sProvider, sDataSource, sTable, sColumn);
             }
 
-            while (objDr.Read())
+            try
             {
-                objItem = new fenriza.daolib.projecta.DefectBean();
-                objItem.보고서번호 = objDr["보고서번호"].ToString();
-                objItem.이상번호 = objDr["이상번호"].ToString();
-                objItem.주행방향 = objDr["주행방향"].ToString();
-                objItem.거리 = (float)objDr["거리"];
-                objItem.등급 = objDr["등급"].ToString();
-                objItem.이상항목 = objDr["이상항목"].ToString();
-                objItem.사분면 = objDr["사분면"].ToString();
-                objItem.비고 = objDr["비고"].ToString();
-                objItem.이상그림위치 = objDr["이상그림위치"].ToString();
+                while (objDr.Read())
+                {
+                    objItem = new fenriza.daolib.projecta.DefectBean();
+                    objItem.보고서번호 = objDr["보고서번호"].ToString();
+                    objItem.이상번호 = objDr["이상번호"].ToString();
+                    objItem.주행방향 = objDr["주행방향"].ToString();
+                    objItem.거리 = (float)objDr["거리"];
+                    objItem.등급 = objDr["등급"].ToString();
+                    objItem.이상항목 = objDr["이상항목"].ToString();
+                    objItem.사분면 = objDr["사분면"].ToString();
+                    objItem.비고 = objDr["비고"].ToString();
+                    objItem.이상그림위치 = objDr["이상그림위치"].ToString();
+                }
             }
-
-            objDr.Close();
+            finally
+            {
+                objDr.Close();
+            }
 
             return objItem;
         }

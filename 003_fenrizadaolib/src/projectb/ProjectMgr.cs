@@ -33,7 +33,7 @@ namespace fenriza.daolib.projectb
                         if (nCnt > 0)
                             stbSql.Append(" UNION ");
 
-                        stbSql.Append("(SELECT  " + strTable + ".* FROM " + strTable + " WHERE " + strTable + ".사업코드 LIKE '%" + sEscapedPK + "%')");
+                        stbSql.Append("(SELECT  " + strTable + ".* FROM " + strTable + " WHERE " + strTable + ".사업코드 = '" + sEscapedPK + "')");
                         nCnt++;
                     }
                 }
@@ -41,17 +41,22 @@ namespace fenriza.daolib.projectb
 
             objDr = MySqlAdmin.Instance.GetDataReaderByQuery(stbSql.ToString());
 
-            while (objDr.Read())
+            try
             {
-                objItem = new fenriza.daolib.projectb.ProjectBean();
-                objItem.사업코드 = objDr["사업코드"].ToString();
-                objItem.사업명 = objDr["사업명"].ToString();
-                objItem.발주처 = objDr["발주처"].ToString();
-                objItem.사업시작일 = objDr["사업시작일"].ToString().Remove(10);
-                objItem.사업완료일 = objDr["사업완료일"].ToString().Remove(10);
+                while (objDr.Read())
+                {
+                    objItem = new fenriza.daolib.projectb.ProjectBean();
+                    objItem.사업코드 = objDr["사업코드"].ToString();
+                    objItem.사업명 = objDr["사업명"].ToString();
+                    objItem.발주처 = objDr["발주처"].ToString();
+                    objItem.사업시작일 = objDr["사업시작일"] is DBNull ? "" : objDr["사업시작일"].ToString().Remove(10);
+                    objItem.사업완료일 = objDr["사업완료일"] is DBNull ? "" : objDr["사업완료일"].ToString().Remove(10);
+                }
             }
-
-            objDr.Close();
+            finally
+            {
+                objDr.Close();
+            }
 
             return objItem;
         }
