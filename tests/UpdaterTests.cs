@@ -45,15 +45,18 @@ namespace PipeData.Tests
         }
 
         [Fact]
-        public void NewerFilesAreWrittenUnderTheFolder_VersionGetsTheLastRegdate_AndTheProgramStarts()
+        public void NewerFilesAreWrittenUnderTheFolder_VersionGetsTheNewestRegdate_AndTheProgramStarts()
         {
             AddRow(202312011200, "old.txt", "", new byte[] { 1 });
-            AddRow(202401011200, "a.txt", "", new byte[] { 1, 2 });
+            AddRow(202401011200, "same.txt", "", new byte[] { 9 });
             AddRow(202402011200, "b.bmp", "Image\\", new byte[] { 3, 4, 5 });
+            AddRow(202401151200, "a.txt", "", new byte[] { 1, 2 });
 
             Assert.True(RunUpdater(30000));
 
+            // the rows of the stored version are in place already
             Assert.False(File.Exists(Path.Combine(m_app, "old.txt")));
+            Assert.False(File.Exists(Path.Combine(m_app, "same.txt")));
             Assert.Equal(new byte[] { 1, 2 }, File.ReadAllBytes(Path.Combine(m_app, "a.txt")));
             Assert.Equal(new byte[] { 3, 4, 5 }, File.ReadAllBytes(Path.Combine(m_app, "Image", "b.bmp")));
             Assert.Equal("202402011200", File.ReadAllLines(Path.Combine(m_app, "version.dat"))[0]);
@@ -75,7 +78,7 @@ namespace PipeData.Tests
         [Fact]
         public void FolderPathLeadingOutside_WritesNothingThere_AndDoesNotStartTheProgram()
         {
-            AddRow(202401011200, "a.txt", "", new byte[] { 1, 2 });
+            AddRow(202401151200, "a.txt", "", new byte[] { 1, 2 });
             AddRow(202402011200, "evil.txt", "..\\", new byte[] { 6 });
 
             // it stops at that row with the message "invalid update file path" and waits there

@@ -66,7 +66,7 @@ namespace AutoUpdate
 
                 conn = new MySqlConnection(GetDBConnString(Constants.ServerIP, "3306", "Sicasmaster", "root", "DB_PASSWORD_PLACEHOLDER"));
 
-                string whereCause = "lang=" + Constants.LocalLang + " AND regdate >= @regdate";
+                string whereCause = "lang=" + Constants.LocalLang + " AND regdate > @regdate";
 
                 string query = "SELECT COUNT(*) FROM updatefile WHERE " + whereCause;
 
@@ -81,7 +81,7 @@ namespace AutoUpdate
 
                 if (updateCnt > 0)
                 {
-                    query = "SELECT regdate,filename,folderpath,image FROM updatefile WHERE " + whereCause;
+                    query = "SELECT regdate,filename,folderpath,image FROM updatefile WHERE " + whereCause + " ORDER BY regdate";
                     cmd = new MySqlCommand(query, conn);
                     cmd.Parameters.AddWithValue("@regdate", Constants.OldVersion);
                     cmd.CommandType = CommandType.Text;
@@ -111,8 +111,8 @@ namespace AutoUpdate
                 else 
                     UpdateLog(100, "no files updated..");
                 
-                System.Threading.Mutex m_MutexChkDuple = new System.Threading.Mutex(true, "PipeData");
-                m_MutexChkDuple.WaitOne(5000);
+                System.Threading.Mutex m_MutexChkDuple = new System.Threading.Mutex(false, "PipeData");
+                bool bOwned = m_MutexChkDuple.WaitOne(5000);
 
                 System.Threading.Thread.Sleep(2000);
 
@@ -120,7 +120,9 @@ namespace AutoUpdate
                 pr_start.StartInfo.FileName = Constants.AppPath + Path.DirectorySeparatorChar + "PipeData.exe";
                 pr_start.Start();
 
-                m_MutexChkDuple.ReleaseMutex();
+                if (bOwned)
+                    m_MutexChkDuple.ReleaseMutex();
+                m_MutexChkDuple.Close();
             } catch (Exception ex) {
                 MessageBox.Show("update error !! : " + ex.Message);
             } finally {
@@ -152,7 +154,7 @@ namespace AutoUpdate
                     conn.Close();
                     conn.Dispose();
                 }
-                base.Dispose();
+                this.Invoke(new MethodInvoker(this.Dispose));
                 Application.Exit();
             }
         }
