@@ -156,9 +156,15 @@ namespace PipeData.Tests
         public void PC_NewProjectFile_TakesSelectedReportsWithBusinessAndDefects_ReportAlreadyThereIsSkipped()
         {
             string target = Path.Combine(Path.GetTempPath(), "managerpt_" + Guid.NewGuid().ToString("N") + ".mdb");
+            Exec(m_other, "INSERT INTO 사업정보 (사업코드, 사업명) VALUES ('B2', '오수관 조사')");
             FrmManageRptPC frm = ShowPC();
             try
             {
+                // An existing project is replaced only when the user says so (the file is posted,
+                // so that the overwrite prompt it opens is answered too).
+                Action<Form> saveOver = f => f.BeginInvoke((Action)(() => ModalDriver.File(m_other)(f)));
+                Run(frm, "btnCreateDBFile_Click", saveOver, ModalDriver.Click("Cancel"), ModalDriver.Click("Cancel"));
+                Assert.Equal("B2", Keys(m_other, "사업정보", "사업코드"));
                 Run(frm, "btnCreateDBFile_Click", ModalDriver.File(target));
                 Assert.Equal(target, Field<TextBox>(frm, "txtOutProj").Text);
                 Assert.Equal("", Keys(target, "사업정보", "사업코드"));

@@ -133,12 +133,12 @@ namespace ElmeLix.GUI
         /// </summary>
         private void cboCurBiz_SelectedIndexChanged(object sender, EventArgs e)
         {
-            BindDgvCurRptByFKCode(cboCurBiz.SelectedValue.ToString());
+            BindDgvCurRptByFKCode(Convert.ToString(cboCurBiz.SelectedValue));
         }
 
         private void cboOutBiz_SelectedIndexChanged(object sender, EventArgs e)
         {
-            BindDgvOutRptByFKCode(cboOutBiz.SelectedValue.ToString());
+            BindDgvOutRptByFKCode(Convert.ToString(cboOutBiz.SelectedValue));
         }
 
         /// <summary>
@@ -201,7 +201,7 @@ namespace ElmeLix.GUI
                     outMCmd1.Transaction = outMTrans;
                     // dv[0] exists because SelectedValue is taken from this same table.
                     DataView dv = new DataView((DataTable)cboCurBiz.DataSource);
-                    dv.RowFilter = "사업코드='" + cboCurBiz.SelectedValue.ToString() + "'";
+                    dv.RowFilter = "사업코드='" + cboCurBiz.SelectedValue.ToString().Replace("'", "''") + "'";
                     DBHelper.GetCmdParams("사업정보", dv[0], outMCmd1);
                     outMCmd1.ExecuteNonQuery();
                 }
@@ -378,7 +378,7 @@ namespace ElmeLix.GUI
                     curOCmd1 = new OleDbCommand(DBHelper.dicInsertQuery["사업정보"], curOConn1);
                     curOCmd1.Transaction = curOTrans;
                     DataView dv = new DataView((DataTable)cboOutBiz.DataSource);
-                    dv.RowFilter = "사업코드='" + cboOutBiz.SelectedValue.ToString() + "'";
+                    dv.RowFilter = "사업코드='" + cboOutBiz.SelectedValue.ToString().Replace("'", "''") + "'";
                     DBHelper.GetCmdParams("사업정보", dv[0], curOCmd1);
                     curOCmd1.ExecuteNonQuery();
                 }
@@ -550,13 +550,11 @@ namespace ElmeLix.GUI
             {
                 Cursor.Current = Cursors.WaitCursor;
                 ExportProj();
-                // Rebinding reselects the last code, so FindString moves the selection to the
-                // exported code. FindString matches by prefix and returns the first item that
-                // starts with the text, for example "A1" can land on "A10". It returns -1 when
-                // nothing matches, which clears the selection.
+                // Rebinding reselects the last code, so FindStringExact moves the selection to the
+                // exported code. It returns -1 when nothing matches, which clears the selection.
                 BindCboOutBiz();
 
-                cboOutBiz.SelectedIndex = cboOutBiz.FindString(cboCurBiz.SelectedValue.ToString());
+                cboOutBiz.SelectedIndex = cboOutBiz.FindStringExact(cboCurBiz.SelectedValue.ToString());
 
                 MessageBox.Show("내보내기 작업 완료.");
             }
@@ -589,8 +587,8 @@ namespace ElmeLix.GUI
                 ImportProj();
                 BindCboCurBiz();
 
-                // Same prefix rule as after an export, applied to the local combo.
-                cboCurBiz.SelectedIndex = cboCurBiz.FindString(cboOutBiz.SelectedValue.ToString());
+                // Same as after an export, applied to the local combo.
+                cboCurBiz.SelectedIndex = cboCurBiz.FindStringExact(cboOutBiz.SelectedValue.ToString());
 
                 MessageBox.Show("합치기 작업 완료.");
             }
@@ -815,7 +813,7 @@ namespace ElmeLix.GUI
             sb.Append(") ENGINE=InnoDB DEFAULT CHARSET=utf8; ");
 
             // 이상정보
-            sb.Append("CREATE TABLE " + dbName + ".`이상정보` ( ");
+            sb.Append("CREATE TABLE IF NOT EXISTS " + dbName + ".`이상정보` ( ");
             // The length must match 보고서정보.보고서번호 for FK_REPORTNO.
             sb.Append("`보고서번호` varchar(30) NOT NULL, ");
             sb.Append("`이상번호` varchar(36) NOT NULL, ");

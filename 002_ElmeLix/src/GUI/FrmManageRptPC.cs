@@ -164,12 +164,12 @@ namespace ElmeLix.GUI
 
 		private void cboCurBiz_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			BindDgvCurRptByFKCode(cboCurBiz.SelectedValue.ToString());
+			BindDgvCurRptByFKCode(Convert.ToString(cboCurBiz.SelectedValue));
 		}
 
 		private void cboOutBiz_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			BindDgvOutRptByFKCode(cboOutBiz.SelectedValue.ToString());
+			BindDgvOutRptByFKCode(Convert.ToString(cboOutBiz.SelectedValue));
 		}
 		#endregion
 
@@ -229,7 +229,7 @@ namespace ElmeLix.GUI
 					// The insert values come from the row in the combo's bound table that matches
 					// the selected code. dv[0] is that row.
 					dv = new DataView((DataTable)cboCurBiz.DataSource);
-					dv.RowFilter = "사업코드='" + cboCurBiz.SelectedValue.ToString() + "'";
+					dv.RowFilter = "사업코드='" + cboCurBiz.SelectedValue.ToString().Replace("'", "''") + "'";
 					DBHelper.GetCmdParams("사업정보", dv[0], insertCmd);
 					insertCmd.ExecuteNonQuery();
 				}
@@ -269,6 +269,7 @@ namespace ElmeLix.GUI
 									DBHelper.GetCmdParams("이상정보", readerTmp2, insertCmd3);
 									insertCmd3.ExecuteNonQuery();
 								}
+								readerTmp2.Close();
 							}
 							else
 							{
@@ -390,7 +391,7 @@ namespace ElmeLix.GUI
 					insertCmd = new OleDbCommand(DBHelper.dicInsertQuery["사업정보"], destConn);
 					insertCmd.Transaction = transaction;
 					dv = new DataView((DataTable)cboOutBiz.DataSource);
-					dv.RowFilter = "사업코드='" + cboOutBiz.SelectedValue.ToString() + "'";
+					dv.RowFilter = "사업코드='" + cboOutBiz.SelectedValue.ToString().Replace("'", "''") + "'";
 					DBHelper.GetCmdParams("사업정보", dv[0], insertCmd);
 					insertCmd.ExecuteNonQuery();
 				}
@@ -425,6 +426,7 @@ namespace ElmeLix.GUI
 									DBHelper.GetCmdParams("이상정보", readerTmp2, insertCmd3);
 									insertCmd3.ExecuteNonQuery();
 								}
+								readerTmp2.Close();
 							}
 							else
 							{
@@ -504,9 +506,9 @@ namespace ElmeLix.GUI
 		{
 			SaveFileDialog fd = new SaveFileDialog();
 			fd.InitialDirectory = Constant.DBFolder;
-			// No overwrite prompt is shown, and File.Copy below is called with overwrite true, so
-			// picking an existing file replaces it with the blank template.
-			fd.OverwritePrompt = false;
+			// File.Copy below is called with overwrite true, so picking an existing file replaces it
+			// with the blank template once the user confirms the overwrite prompt.
+			fd.OverwritePrompt = true;
 			fd.FileName = "pipedata_" + Utility.GetDateNowStringLY();
 			fd.Filter = "프로젝트(*.mdb)|*.mdb";
 
@@ -569,11 +571,11 @@ namespace ElmeLix.GUI
 
 				ExportProj();
 				// The external list is rebound so that a newly inserted business entry appears.
-				// The same code is then selected there. FindString returns -1 when no item
+				// The same code is then selected there. FindStringExact returns -1 when no item
 				// matches, which clears the selection.
 				BindCboOutBiz();
 
-				cboOutBiz.SelectedIndex = cboOutBiz.FindString(cboCurBiz.SelectedValue.ToString());
+				cboOutBiz.SelectedIndex = cboOutBiz.FindStringExact(cboCurBiz.SelectedValue.ToString());
 
 				MessageBox.Show("내보내기 작업 완료.");
 			}
@@ -614,7 +616,7 @@ namespace ElmeLix.GUI
 				// same way.
 				BindCboCurBiz();
 
-				cboCurBiz.SelectedIndex = cboCurBiz.FindString(cboOutBiz.SelectedValue.ToString());
+				cboCurBiz.SelectedIndex = cboCurBiz.FindStringExact(cboOutBiz.SelectedValue.ToString());
 
 				MessageBox.Show("합치기 작업 완료.");
 			}

@@ -460,8 +460,8 @@ namespace ElmeLix.Net
         {
             try
             {
-                WebClient wcGetServerIP = new WebClient();
-                Constant.ServerIP = wcGetServerIP.DownloadString("http://www.server-directory.example/serverip.dat");
+                using (WebClient wcGetServerIP = new WebClient())
+                    Constant.ServerIP = wcGetServerIP.DownloadString("http://www.server-directory.example/serverip.dat");
             }
             catch (Exception ex)
             {
