@@ -184,16 +184,33 @@ namespace PipeData.Tests
             Assert.Equal(new[] { b1, Path.Combine(b1, "images") }, Opened(2));
         }
 
+        /// <summary>Prints the previewed document once more, as the preview's print button does, into page images.</summary>
+        private static int PrintAgain(PrintPreviewDialog preview)
+        {
+            PreviewPrintController pages = new PreviewPrintController();
+            preview.Document.PrintController = pages;
+            preview.Document.Print();
+            return pages.GetPreviewPageInfo().Length;
+        }
+
         [Fact]
         public void PrintCom_Preview_DrawsEveryPage()
         {
+            int printed = 0;
             using (FrmPrintCom frm = new FrmPrintCom())
-            using (ModalDriver driver = new ModalDriver(ModalDriver.Fill(f => ((PrintPreviewDialog)f).PrintPreviewControl.Refresh(), DialogResult.Cancel)))
+            using (ModalDriver driver = new ModalDriver(ModalDriver.Fill(f =>
+            {
+                ((PrintPreviewDialog)f).PrintPreviewControl.Refresh();
+                printed = PrintAgain((PrintPreviewDialog)f);
+            }, DialogResult.Cancel)))
             {
                 frm.Show();
+                Field<CheckBox>(frm, "chkPrintCover").Checked = true;
                 Call(frm, "btnPreviewPage_Click");
 
                 Assert.Single(driver.Seen);
+                // Printed from the preview: the cover and the three report pages again.
+                Assert.Equal(4, printed);
                 // The last page drawn is the third, of the last report.
                 Assert.Equal(2, Field<int>(frm, "m_nCurPage"));
                 Assert.Equal(1, Field<int>(frm, "m_nCurRpt"));
@@ -339,14 +356,45 @@ namespace PipeData.Tests
         {
             Exec("INSERT INTO 이상정보 (보고서번호, 이상번호, 거리, 등급, 이상항목) VALUES ('R2', 'S1', 1, 'B', '토사퇴적')");
             using (FrmPrintSum frm = new FrmPrintSum())
-            using (ModalDriver driver = new ModalDriver(ModalDriver.Fill(f => ((PrintPreviewDialog)f).PrintPreviewControl.Refresh(), DialogResult.Cancel)))
+            using (ModalDriver driver = new ModalDriver(ModalDriver.Fill(f =>
+            {
+                ((PrintPreviewDialog)f).PrintPreviewControl.Refresh();
+                PrintAgain((PrintPreviewDialog)f);
+            }, DialogResult.Cancel)))
             {
                 frm.Show();
+                Field<CheckBox>(frm, "chkDefect6").Checked = false;
                 Call(frm, "btnPreviewPage_Click");
 
                 Assert.Single(driver.Seen);
-                // The labels get their counts when the last page is drawn.
+                // The labels get their counts when the last page is drawn, each beside its own box.
                 Assert.Equal("1", Field<Label>(frm, "lblDefect15").Text);
+                Assert.Equal("0", Field<Label>(frm, "lblDefect14").Text);
+                // Printed from the preview, the distances of R1 and R2 are summed once.
+                Assert.Equal(50f, Field<float>(frm, "m_nTotalDistSum"));
+                Assert.Equal(45f, Field<float>(frm, "m_nRunDistSum"));
+            }
+        }
+
+        [Fact]
+        public void PrintSum_SecondPreview_WithElevenDefects_HasTwoChapters()
+        {
+            using (FrmPrintSum frm = new FrmPrintSum())
+            using (ModalDriver driver = new ModalDriver(
+                ModalDriver.Fill(f => ((PrintPreviewDialog)f).PrintPreviewControl.Refresh(), DialogResult.Cancel),
+                ModalDriver.Fill(f => ((PrintPreviewDialog)f).PrintPreviewControl.Refresh(), DialogResult.Cancel)))
+            {
+                frm.Show();
+                // Eighteen defects: two chapters of one page each.
+                Call(frm, "btnPreviewPage_Click");
+                Assert.Equal(1, Field<int>(frm, "m_nCurPage"));
+
+                // Eleven: ten in chapter 0, the eleventh in chapter 1.
+                for (int i = 6; i < 13; i++)
+                    Field<CheckBox>(frm, "chkDefect" + i).Checked = false;
+                Call(frm, "btnPreviewPage_Click");
+                Assert.Equal(2, driver.Seen.Count);
+                Assert.Equal(1, Field<int>(frm, "m_nCurPage"));
             }
         }
 

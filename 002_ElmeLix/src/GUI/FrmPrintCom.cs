@@ -252,6 +252,15 @@ namespace ElmeLix.GUI
 			{
 				components.Dispose();
 			}
+			// The pictures read from the Image folder keep their files open until disposed; they
+			// and the fonts made in InitControlVals are released with the form.
+			if (disposing)
+			{
+				foreach (Image img in new Image[] { m_imgPipeCoverT, m_imgPipeCoverB, m_imgPipe, m_imgOrderRun, m_imgRevRun, m_imgPipeOCoverT, m_imgPipeOCoverB, m_imgPipeO, m_imgPipeUCoverT, m_imgPipeUCoverB, m_imgPipeU })
+					if (img != null) img.Dispose();
+				foreach (Font ft in new Font[] { m_ftCoverTitle, m_ftCoverFore, m_ftTitle, m_ftFore, m_ftForeb, m_ftFores, m_ftForesb, m_ftLogo })
+					if (ft != null) ft.Dispose();
+			}
 			base.Dispose(disposing);
 		}
 
@@ -1516,6 +1525,7 @@ namespace ElmeLix.GUI
             m_nCurDefect = 0;
             m_nCurPage = 0;
             m_nCurPageForRpt = 0;
+            m_bPrintCover = this.chkPrintCover.Checked;
             // Progress copy for the first page, before PrintPage updates it.
             m_nCurRptPC = cboStart.SelectedIndex;
         }
@@ -1805,8 +1815,8 @@ namespace ElmeLix.GUI
                 if (this.m_bPrintCover)
                 {
                     // The cover takes the whole first page. Clearing the flag makes the next call
-                    // start the first report. BeginPrint does not restore this flag; only
-                    // InitPrintPageVals sets it.
+                    // start the first report. BeginPrint sets it again, so a second pass (printing
+                    // from the preview) starts with the cover too.
                     this.PrintCover(e);
                     e.HasMorePages = true;
                     this.m_bPrintCover = false;
@@ -2434,6 +2444,7 @@ namespace ElmeLix.GUI
                 // pipe edge instead of at the page origin.
                 m_brPipe.TranslateTransform(nPipeX, nPipeY);
                 e.Graphics.FillRectangle(m_brPipe, new RectangleF(nPipeX, nTop + 2, m_nPipeWidth, nRemainHeight - 4));
+                m_brPipe.Dispose();
 
                 ///---------------------------------------
                 ///--> 파이프 단위
@@ -2508,12 +2519,15 @@ namespace ElmeLix.GUI
                         // Photos are stored as image bytes in 이상그림. When saving is on, each one is
                         // also written as JPEG named by report number, three-digit slot within
                         // this page, and distance. Rows with no image get an empty box instead.
-                        Image imgPic = Image.FromStream(new MemoryStream(btImg));
-                        e.Graphics.DrawImage(imgPic, new RectangleF(nPicX, nPicY, nPicCellWidth, nPicCellHeight));
+                        using (MemoryStream msPic = new MemoryStream(btImg))
+                        using (Image imgPic = Image.FromStream(msPic))
+                        {
+                            e.Graphics.DrawImage(imgPic, new RectangleF(nPicX, nPicY, nPicCellWidth, nPicCellHeight));
 
-                        // 이미지 화일로 저장
-                        if (this.chkSaveImage.Checked)
-                            imgPic.Save(m_sOutput + Path.DirectorySeparatorChar + "images" + Path.DirectorySeparatorChar + m_dtDefect.Rows[m_nCurDefect]["보고서번호"].ToString() + "_" + nPicIndex.ToString("000") + "_" + m_dtDefect.Rows[m_nCurDefect]["거리"].ToString() + "m.jpg", ImageFormat.Jpeg);
+                            // 이미지 화일로 저장
+                            if (this.chkSaveImage.Checked)
+                                imgPic.Save(m_sOutput + Path.DirectorySeparatorChar + "images" + Path.DirectorySeparatorChar + m_dtDefect.Rows[m_nCurDefect]["보고서번호"].ToString() + "_" + nPicIndex.ToString("000") + "_" + m_dtDefect.Rows[m_nCurDefect]["거리"].ToString() + "m.jpg", ImageFormat.Jpeg);
+                        }
                     }
                     else
                     {
@@ -2775,7 +2789,7 @@ namespace ElmeLix.GUI
                 else
                 {
                     if (nDist == 0)
-                        e.Graphics.DrawImage(m_imgRevRun, new RectangleF((float)nPipeX - m_imgRevRun.Width / 2, (float)nPipeY - m_imgOrderRun.Height / 2, (float)m_imgRevRun.Width, (float)m_imgRevRun.Height));
+                        e.Graphics.DrawImage(m_imgRevRun, new RectangleF((float)nPipeX - m_imgRevRun.Width / 2, (float)nPipeY - m_imgRevRun.Height / 2, (float)m_imgRevRun.Width, (float)m_imgRevRun.Height));
                     else
                         e.Graphics.DrawImage(m_imgRevRun, new RectangleF((float)nPipeX - m_imgRevRun.Width / 2, (float)nPipeY + 4, (float)m_imgRevRun.Width, (float)m_imgRevRun.Height));
                 }
@@ -2806,6 +2820,7 @@ namespace ElmeLix.GUI
                         // The picture is centred 10 units right of the label end and aligned with
                         // the distance label.
                         e.Graphics.DrawImage(imgQudrant, new RectangleF(nPipeX + 10 - imgQudrant.Width / 2, nPicY - nCellHeight, imgQudrant.Width, imgQudrant.Height));
+                        imgQudrant.Dispose();
                     }
                 }                
             }
@@ -2824,7 +2839,7 @@ namespace ElmeLix.GUI
                 else
                 {
                     if (nDist == 0)
-                        e.Graphics.DrawImage(m_imgRevRun, new RectangleF((float)nPipeX - m_imgRevRun.Width / 2, (float)nPipeY - m_imgOrderRun.Height / 2, (float)m_imgRevRun.Width, (float)m_imgRevRun.Height));
+                        e.Graphics.DrawImage(m_imgRevRun, new RectangleF((float)nPipeX - m_imgRevRun.Width / 2, (float)nPipeY - m_imgRevRun.Height / 2, (float)m_imgRevRun.Width, (float)m_imgRevRun.Height));
                     else
                         e.Graphics.DrawImage(m_imgRevRun, new RectangleF((float)nPipeX - m_imgRevRun.Width / 2, (float)nPipeY + 4, (float)m_imgRevRun.Width, (float)m_imgRevRun.Height));
                 }
@@ -2851,6 +2866,7 @@ namespace ElmeLix.GUI
                     {
                         imgQudrant = Image.FromStream(new MemoryStream(btImg));
                         e.Graphics.DrawImage(imgQudrant, new RectangleF(nPipeX + 10 - imgQudrant.Width / 2, nPicY - nCellHeight, imgQudrant.Width, imgQudrant.Height));
+                        imgQudrant.Dispose();
                     }
                 }                
             }
@@ -2873,7 +2889,7 @@ namespace ElmeLix.GUI
                     else
                     {
                         if (nDist == 0)
-                            e.Graphics.DrawImage(m_imgRevRun, new RectangleF((float)nPipeX - m_imgRevRun.Width / 2, (float)nPipeY - m_imgOrderRun.Height / 2, (float)m_imgRevRun.Width, (float)m_imgRevRun.Height));
+                            e.Graphics.DrawImage(m_imgRevRun, new RectangleF((float)nPipeX - m_imgRevRun.Width / 2, (float)nPipeY - m_imgRevRun.Height / 2, (float)m_imgRevRun.Width, (float)m_imgRevRun.Height));
                         else
                             e.Graphics.DrawImage(m_imgRevRun, new RectangleF((float)nPipeX - m_imgRevRun.Width / 2, (float)nPipeY + 4, (float)m_imgRevRun.Width, (float)m_imgRevRun.Height));
                     }
@@ -2898,6 +2914,7 @@ namespace ElmeLix.GUI
                         {
                             imgQudrant = Image.FromStream(new MemoryStream(btImg));
                             e.Graphics.DrawImage(imgQudrant, new RectangleF(nPipeX + 10 - imgQudrant.Width / 2, nPicY - nCellHeight, imgQudrant.Width, imgQudrant.Height));
+                            imgQudrant.Dispose();
                         }
                     }                    
                 }
@@ -2916,7 +2933,7 @@ namespace ElmeLix.GUI
                     else
                     {
                         if (nDist == 0)
-                            e.Graphics.DrawImage(m_imgRevRun, new RectangleF((float)nPipeX - m_imgRevRun.Width / 2, (float)nPipeY - m_imgOrderRun.Height / 2, (float)m_imgRevRun.Width, (float)m_imgRevRun.Height));
+                            e.Graphics.DrawImage(m_imgRevRun, new RectangleF((float)nPipeX - m_imgRevRun.Width / 2, (float)nPipeY - m_imgRevRun.Height / 2, (float)m_imgRevRun.Width, (float)m_imgRevRun.Height));
                         else
                             e.Graphics.DrawImage(m_imgRevRun, new RectangleF((float)nPipeX - m_imgRevRun.Width / 2, (float)nPipeY + 4, (float)m_imgRevRun.Width, (float)m_imgRevRun.Height));
                     }
@@ -2941,6 +2958,7 @@ namespace ElmeLix.GUI
                         {
                             imgQudrant = Image.FromStream(new MemoryStream(btImg));
                             e.Graphics.DrawImage(imgQudrant, new RectangleF(nPipeX + 10 - imgQudrant.Width / 2, nPicY - nCellHeight, imgQudrant.Width, imgQudrant.Height));
+                            imgQudrant.Dispose();
                         }
                     }                    
                 }
@@ -2968,8 +2986,9 @@ namespace ElmeLix.GUI
                 e.Graphics.DrawImage(this.pbxLogo.Image, new RectangleF(e.MarginBounds.Left + (e.MarginBounds.Width - this.pbxLogo.Image.Width), e.MarginBounds.Top + e.MarginBounds.Height + 8, this.pbxLogo.Image.Width, this.pbxLogo.Image.Height));
             else
             {
-                // Text mode draws the surveyor name from NetClient, right-aligned to the margin.
-                e.Graphics.DrawString(NetClient.Instance.GetSurveryorName(), m_ftLogo, Brushes.Black, e.MarginBounds.Left + (e.MarginBounds.Width - e.Graphics.MeasureString(NetClient.Instance.GetSurveryorName(), m_ftLogo, e.MarginBounds.Width).Width), (float)(e.MarginBounds.Top + e.MarginBounds.Height + 8));
+                // Text mode draws the footer text box (the surveyor name unless edited), right-aligned
+                // to the margin.
+                e.Graphics.DrawString(this.txtLogoStr.Text, m_ftLogo, Brushes.Black, e.MarginBounds.Left + (e.MarginBounds.Width - e.Graphics.MeasureString(this.txtLogoStr.Text, m_ftLogo, e.MarginBounds.Width).Width), (float)(e.MarginBounds.Top + e.MarginBounds.Height + 8));
             }
         }
 

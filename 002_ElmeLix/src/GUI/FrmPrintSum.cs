@@ -139,12 +139,12 @@ namespace ElmeLix.GUI
             float nMarginTop = 12f;     //mm
             float nMarginBottom = 12.7f;//mm
 
-            // The converted millimetre value is scaled by 90 and rounded by Convert.ToInt32, which
-            // rounds halves to even.
-            m_pageSettings.Margins.Left = Convert.ToInt32(UnitConverter.MillimeterToInch(nMarginLeft) * 90);
-            m_pageSettings.Margins.Right = Convert.ToInt32(UnitConverter.MillimeterToInch(nMarginRight) * 90);
-            m_pageSettings.Margins.Top = Convert.ToInt32(UnitConverter.MillimeterToInch(nMarginTop) * 90);
-            m_pageSettings.Margins.Bottom = Convert.ToInt32(UnitConverter.MillimeterToInch(nMarginBottom) * 90);
+            // Margins are in hundredths of an inch: the converted millimetre value is scaled by 100
+            // and rounded by Convert.ToInt32, which rounds halves to even.
+            m_pageSettings.Margins.Left = Convert.ToInt32(UnitConverter.MillimeterToInch(nMarginLeft) * 100);
+            m_pageSettings.Margins.Right = Convert.ToInt32(UnitConverter.MillimeterToInch(nMarginRight) * 100);
+            m_pageSettings.Margins.Top = Convert.ToInt32(UnitConverter.MillimeterToInch(nMarginTop) * 100);
+            m_pageSettings.Margins.Bottom = Convert.ToInt32(UnitConverter.MillimeterToInch(nMarginBottom) * 100);
         }
         private void InitControlVals()
         {
@@ -253,10 +253,10 @@ namespace ElmeLix.GUI
                     }
                 }
             }
-            // Chapter count uses whatever m_nDefectCntForPage holds at this point, which is 10
-            // until a page has been printed. For example, 18 checked defects give ceil(18 / 10) =
-            // 2 chapters.
-            m_nChapterCnt = (int)Math.Ceiling((float)m_arDefectName.Count / (float)m_nDefectCntForPage);
+            // Chapter 0 fits 10 defects beside its 합계 column and later chapters fit 11, so the
+            // count is taken over one more column in chapters of 11. For example, 18 checked
+            // defects give ceil(19 / 11) = 2 chapters, and 11 give ceil(12 / 11) = 2.
+            m_nChapterCnt = (int)Math.Ceiling((float)(m_arDefectName.Count + 1) / (float)m_nColCntForPage);
 
             // Relies on the cboBiz index matching the m_dtBiz row index.
             m_strBizName = m_dtBiz.Rows[cboBiz.SelectedIndex]["사업명"].ToString();
@@ -280,8 +280,10 @@ namespace ElmeLix.GUI
             m_nRptCnt = m_nRptEnd - m_nCurRpt + 1;
 
 
-            // The distance sums are zeroed only in InitPrintGVals, so each call here adds to what
-            // they already hold.
+            // Zeroed here as well, so a second pass (printing from the preview) does not add to the
+            // sums of the first.
+            m_nTotalDistSum = 0;
+            m_nRunDistSum = 0;
             for (int i = m_nCurRpt; i <= m_nRptEnd; i++)
             {
                 m_nTotalDistSum += Convert.ToSingle(m_dtRpt.Rows[i]["연장"]);
@@ -592,6 +594,8 @@ namespace ElmeLix.GUI
         /// </summary>
         private void printDoc_PrintPage(object sender, PrintPageEventArgs e)
         {
+            // The bold headings' font is made once per page and released when the page is done.
+            Font ftBold = new Font(m_ftFore, FontStyle.Bold);
             try
             {
                 // Chapter 0 spends 3 units on the 합계 column, so it fits 10 defects. Later chapters
@@ -643,7 +647,7 @@ namespace ElmeLix.GUI
                 nLeft = e.MarginBounds.Left + nUnit * 28f;
                 e.Graphics.FillRectangle(m_brCellDark, new RectangleF(nLeft, nTop, nUnit * 33f, nCellHeight));
                 e.Graphics.DrawRectangle(Pens.Black, nLeft, nTop, nUnit * 33f, nCellHeight);
-                e.Graphics.DrawString("이   상   항   목", new Font(m_ftFore, FontStyle.Bold), m_brFore, new RectangleF(nLeft, nTop, nUnit * 33f, nCellHeight + 4), m_sfCenter);
+                e.Graphics.DrawString("이   상   항   목", ftBold, m_brFore, new RectangleF(nLeft, nTop, nUnit * 33f, nCellHeight + 4), m_sfCenter);
                 nTop += nCellHeight;
 
                 nLeft = e.MarginBounds.Left;
@@ -659,25 +663,25 @@ namespace ElmeLix.GUI
                     e.Graphics.DrawRectangle(Pens.Black, nLeft, nTop, nUnit * 3f, nCellHeight);
                     nLeft = nLeft + nUnit * 3f;
                     e.Graphics.DrawRectangle(Pens.Black, nLeft, nTop, nUnit * 6f, nCellHeight);
-                    e.Graphics.DrawString("맨홀부", new Font(m_ftFore, FontStyle.Bold), m_brFore,
+                    e.Graphics.DrawString("맨홀부", ftBold, m_brFore,
                         new RectangleF(nLeft, nTop, nUnit * 6f, nCellHeight + 4), m_sfCenter);
                     nLeft = nLeft + nUnit * 6f;
                     e.Graphics.DrawRectangle(Pens.Black, nLeft, nTop, nUnit * 6f, nCellHeight);
-                    e.Graphics.DrawString("지관부", new Font(m_ftFore, FontStyle.Bold), m_brFore,
+                    e.Graphics.DrawString("지관부", ftBold, m_brFore,
                         new RectangleF(nLeft, nTop, nUnit * 6f, nCellHeight + 4), m_sfCenter);
                     nLeft = nLeft + nUnit * 6f;
                     e.Graphics.DrawRectangle(Pens.Black, nLeft, nTop, nUnit * 18f, nCellHeight);
-                    e.Graphics.DrawString("본관부", new Font(m_ftFore, FontStyle.Bold), m_brFore,
+                    e.Graphics.DrawString("본관부", ftBold, m_brFore,
                         new RectangleF(nLeft, nTop, nUnit * 18f, nCellHeight + 4), m_sfCenter);
                 }
                 else
                 {
                     e.Graphics.DrawRectangle(Pens.Black, nLeft, nTop, nUnit * 3f, nCellHeight);
-                    e.Graphics.DrawString("본관부", new Font(m_ftFore, FontStyle.Bold), m_brFore,
+                    e.Graphics.DrawString("본관부", ftBold, m_brFore,
                         new RectangleF(nLeft, nTop, nUnit * 3f, nCellHeight + 4), m_sfCenter);
                     nLeft = nLeft + nUnit * 3f;
                     e.Graphics.DrawRectangle(Pens.Black, nLeft, nTop, nUnit * 30f, nCellHeight);
-                    e.Graphics.DrawString("장애물", new Font(m_ftFore, FontStyle.Bold), m_brFore,
+                    e.Graphics.DrawString("장애물", ftBold, m_brFore,
                         new RectangleF(nLeft, nTop, nUnit * 30f, nCellHeight + 4), m_sfCenter);
                 }
                 nTop += nCellHeight;
@@ -712,7 +716,7 @@ namespace ElmeLix.GUI
                 if (m_nCurChapter == 0)
                 {
                     e.Graphics.DrawRectangle(Pens.Black, nLeft, nTop, nUnit * 3f, 67.5f);
-                    e.Graphics.DrawString("합계", new Font(m_ftFore, FontStyle.Bold), m_brFore,
+                    e.Graphics.DrawString("합계", ftBold, m_brFore,
                         new RectangleF(nLeft, nTop, nUnit * 3f, 67.5f), m_sfCenter);
                     nLeft = nLeft + nUnit * 3f;
                 }
@@ -854,7 +858,7 @@ namespace ElmeLix.GUI
                     // Shades the whole 60-unit width behind the 소계 row.
                     e.Graphics.FillRectangle(Brushes.WhiteSmoke, new RectangleF(nLeft, nTop, nUnit * 60f, nCellHeight2));
                     e.Graphics.DrawRectangle(Pens.Black, nLeft, nTop, nUnit * 28f, nCellHeight2);
-                    e.Graphics.DrawString("소   계", new Font(m_ftFore, FontStyle.Bold), m_brFore, new RectangleF(nLeft, nTop, nUnit * 28f, nCellHeight3 + 4), m_sfCenter);
+                    e.Graphics.DrawString("소   계", ftBold, m_brFore, new RectangleF(nLeft, nTop, nUnit * 28f, nCellHeight3 + 4), m_sfCenter);
                     nLeft += nUnit * 28f;
                     if (m_nCurChapter == 0)
                     {
@@ -887,7 +891,7 @@ namespace ElmeLix.GUI
 
                     e.Graphics.FillRectangle(m_brCellDark, new RectangleF(nLeft, nTop, nUnit * 28f, nCellHeight2));
                     e.Graphics.DrawRectangle(Pens.Black, nLeft, nTop, nUnit * 28f, nCellHeight2);
-                    e.Graphics.DrawString("합   계", new Font(m_ftFore, FontStyle.Bold), m_brFore, new RectangleF(nLeft, nTop, nUnit * 28f, nCellHeight3 + 4), m_sfCenter);
+                    e.Graphics.DrawString("합   계", ftBold, m_brFore, new RectangleF(nLeft, nTop, nUnit * 28f, nCellHeight3 + 4), m_sfCenter);
                     nLeft += nUnit * 28f;
 
                     if (m_nCurChapter == 0)
@@ -944,15 +948,20 @@ namespace ElmeLix.GUI
                 {
                     e.HasMorePages = false;
 
-                    // Label i receives the total for the i-th checked defect. All labels are
-                    // addressed by position among the checked boxes.
+                    // The i-th checked defect's total goes to the label of its box: box chkDefectN,
+                    // found by its text, has the label lblDefectN.
                     for (int i = 0; i < m_arDefectName.Count; i++)
                     {
-                        System.Windows.Forms.Control[] ctrl = grbDefects.Controls.Find("lblDefect" + i, false);
-                        Label lbl = ctrl[0] as Label;
-                        if (ctrl != null)
+                        foreach (System.Windows.Forms.Control chk in grbDefects.Controls)
                         {
-                            lbl.Text = m_arSumOfDefect[i].ToString();
+                            if (chk is CheckBox && chk.Text == m_arDefectName[i])
+                            {
+                                System.Windows.Forms.Control[] ctrl = grbDefects.Controls.Find(chk.Name.Replace("chkDefect", "lblDefect"), false);
+                                if (ctrl.Length > 0)
+                                {
+                                    ctrl[0].Text = m_arSumOfDefect[i].ToString();
+                                }
+                            }
                         }
                     }
                 }
@@ -960,6 +969,10 @@ namespace ElmeLix.GUI
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+            }
+            finally
+            {
+                ftBold.Dispose();
             }
         }
         /// <summary>
@@ -1074,9 +1087,12 @@ namespace ElmeLix.GUI
             string str = (m_nCurPage + 1).ToString();
 
             // The page number is centred 4 units below the printable area.
-            e.Graphics.DrawString(str, m_ftFore, Brushes.Black,
-                e.MarginBounds.Left + (e.MarginBounds.Width - e.Graphics.MeasureString(str, new Font(m_ftFore, FontStyle.Regular), e.MarginBounds.Width).Width) / 2,
-                e.MarginBounds.Top + e.MarginBounds.Height + 4);
+            using (Font ftRegular = new Font(m_ftFore, FontStyle.Regular))
+            {
+                e.Graphics.DrawString(str, m_ftFore, Brushes.Black,
+                    e.MarginBounds.Left + (e.MarginBounds.Width - e.Graphics.MeasureString(str, ftRegular, e.MarginBounds.Width).Width) / 2,
+                    e.MarginBounds.Top + e.MarginBounds.Height + 4);
+            }
             if (rbLogo1.Checked)
             {
                 // The logo is right-aligned to the printable area's right edge at its own pixel
