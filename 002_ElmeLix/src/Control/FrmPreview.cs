@@ -109,6 +109,8 @@ namespace ElmeLix.Control
                     MemoryStream ms = new MemoryStream(buffer);
                     Image img = Image.FromStream(ms);
 
+                    // The box gets a copy, never the decoded image itself: a GIF decodes to indexed
+                    // pixels, which cannot be drawn on. The decoded image is disposed below.
                     if (m_bResizePreviewImg)
                     {
                         // Example: a 1280x720 picture becomes a 640x360 thumbnail. Other aspect
@@ -119,13 +121,14 @@ namespace ElmeLix.Control
                         }
                         else
                         {
-                            this.pbxImage.Image = img;
+                            this.pbxImage.Image = new Bitmap(img);
                         }
                     }
                     else
                     {
-                        this.pbxImage.Image = img;
+                        this.pbxImage.Image = new Bitmap(img);
                     }
+                    img.Dispose();
                     
                     m_bModified = true;
                 }
@@ -217,6 +220,7 @@ namespace ElmeLix.Control
             {
                 oldImage.Dispose();
             }
+            m_bModified = true;
         }
 
         private void btnDrawLine_Click(object sender, EventArgs e)
@@ -277,6 +281,10 @@ namespace ElmeLix.Control
                 // becomes the next start.
                 m_drawTool.EndPoint = new Point(m_drawTool.StartPoint.X, m_drawTool.StartPoint.Y);
                 m_drawTool.StartPoint = new Point(e.X, e.Y);
+                if (m_graphic != null)
+                {
+                    m_graphic.Dispose();
+                }
                 m_graphic = Graphics.FromImage(pbxImage.Image);
                 m_drawTool.DrawShape(m_graphic);
                 pbxImage.Refresh();       
@@ -292,6 +300,10 @@ namespace ElmeLix.Control
             if (m_drawTool.Drawing)
             {
                 m_drawTool.EndPoint = new Point(e.X, e.Y);
+                if (m_graphic != null)
+                {
+                    m_graphic.Dispose();
+                }
                 m_graphic = Graphics.FromImage(pbxImage.Image);
                 m_drawTool.DrawShape(m_graphic);
                 pbxImage.Refresh();               
