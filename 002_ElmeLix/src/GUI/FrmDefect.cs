@@ -918,9 +918,9 @@ namespace ElmeLix.GUI
             {
                 DataGridViewRow row = this.m_dgvDefect.Rows[nRow];
                 // Keeps the sign of 거리 tied to the direction: non-negative for 순주행, negative for
-                // 역주행. Example: 12.5 with 역주행 becomes -12.5. The direction is then remembered for
-                // the next capture.
-                if (((row.Cells["주행방향"].Value.ToString() == "순주행(시작->끝)") && (Convert.ToSingle(row.Cells["거리"].Value) < 0f)) || ((row.Cells["주행방향"].Value.ToString() == "역주행(끝->시작)") && (Convert.ToSingle(row.Cells["거리"].Value) >= 0f)))
+                // 역주행. Example: 12.5 with 역주행 becomes -12.5. An empty distance, as a capture
+                // leaves it, stays empty. The direction is then remembered for the next capture.
+                if ((row.Cells["거리"].Value != DBNull.Value) && (((row.Cells["주행방향"].Value.ToString() == "순주행(시작->끝)") && (Convert.ToSingle(row.Cells["거리"].Value) < 0f)) || ((row.Cells["주행방향"].Value.ToString() == "역주행(끝->시작)") && (Convert.ToSingle(row.Cells["거리"].Value) >= 0f))))
                 {
                     row.Cells["거리"].Value = -Convert.ToSingle(row.Cells["거리"].Value);
                 }
@@ -994,11 +994,17 @@ namespace ElmeLix.GUI
                 byte[] selectedString = this.m_dgvDefect.SelectedRows[0].Cells["이상그림"].Value as byte[];
                 if (selectedString != null)
                 {
-                    this.pbxCap.Image = new Bitmap(Image.FromStream(new MemoryStream(selectedString)), this.pbxCap.Width, this.pbxCap.Height);
+                    using (Image source = Image.FromStream(new MemoryStream(selectedString)))
+                    {
+                        this.pbxCap.Image = new Bitmap(source, this.pbxCap.Width, this.pbxCap.Height);
+                    }
                 }
                 else
                 {
-                    this.pbxCap.Image = new Bitmap(Image.FromFile(Constant.AppPath + Path.DirectorySeparatorChar + "Image" + Path.DirectorySeparatorChar + "noimage.bmp"), this.pbxCap.Width, this.pbxCap.Height);
+                    using (Image source = Image.FromFile(Constant.AppPath + Path.DirectorySeparatorChar + "Image" + Path.DirectorySeparatorChar + "noimage.bmp"))
+                    {
+                        this.pbxCap.Image = new Bitmap(source, this.pbxCap.Width, this.pbxCap.Height);
+                    }
                 }
                 if (image != null)
                 {
@@ -1197,9 +1203,11 @@ namespace ElmeLix.GUI
 
         private void tsbExit_Click(object sender, EventArgs e)
         {
-            // Stops and releases the graph before closing so playback does not outlive the form.
+            // Stops and releases the graph and the ticker before closing so playback does not
+            // outlive the form.
             this.m_DShow.Stop();
             this.m_DShow.Final();
+            this.m_ticker.Dispose();
             base.Close();
         }
 
