@@ -1,10 +1,13 @@
 using System;
 using System.Data;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ElmeLix.Common;
+using ElmeLix.Control;
 using ElmeLix.Data;
 using ElmeLix.GUI;
 using ElmeLix.Net;
@@ -14,9 +17,9 @@ using Xunit;
 namespace PipeData.Tests
 {
     /// <summary>
-    /// The job list, the business dialog, the code table editor and the login, driven through
-    /// their own handlers on a copy of the template project. Message boxes are not reached: the
-    /// refusals are read from the method the OK handler asks.
+    /// The job list, the business dialog, the code table editor, the login, the image preview and
+    /// the defect screen, driven through their own handlers on a copy of the template project.
+    /// Message boxes are not reached: the refusals are read from the method the OK handler asks.
     /// </summary>
     public class ScreensTests : IDisposable
     {
@@ -195,6 +198,68 @@ namespace PipeData.Tests
             XmlData.Instance.LoadXml();
             Assert.Equal("userid01", XmlData.Instance.GetConfigString("Network", "UserID"));
             Assert.Equal("pw01", XmlData.Instance.GetConfigString("Network", "UserPwd"));
+        }
+
+        [Fact]
+        public void Preview_GrayConfirmed_IsModified()
+        {
+            FrmPreview frm = new FrmPreview(true);
+            frm.ImageSource = new Bitmap(640, 360);
+            Call(frm, "btnToGray_Click", null, EventArgs.Empty);
+            Call(frm, "btnOK_Click", null, EventArgs.Empty);
+
+            Assert.Equal(DialogResult.OK, frm.DialogResult);
+            Assert.True(frm.Modified);
+        }
+
+        [Fact]
+        public void Preview_GifLoadedUnscaled_IsDrawnOn()
+        {
+            // The file dialog opens in an empty folder: Mono's dialog can hang making thumbnails.
+            string dir = Path.Combine(Path.GetTempPath(), "preview_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(dir, "empty"));
+            XmlData.Instance.SaveConfigString("Document", "ImgPath", Path.Combine(dir, "empty"));
+            string gif = Path.Combine(dir, "pipe.gif");
+            using (Bitmap bmp = new Bitmap(100, 80))
+            {
+                using (Graphics g = Graphics.FromImage(bmp))
+                    g.Clear(Color.White);
+                bmp.Save(gif, ImageFormat.Gif);
+            }
+            FrmPreview frm = new FrmPreview(false);
+            using (new ModalDriver(ModalDriver.File(gif)))
+                Call(frm, "btnLoad_Click", null, EventArgs.Empty);
+
+            // A line, the default tool, dragged from (10,20) to (60,20).
+            Call(frm, "pbxImage_MouseDown", null, new MouseEventArgs(MouseButtons.Left, 1, 10, 20, 0));
+            Call(frm, "pbxImage_MouseUp", null, new MouseEventArgs(MouseButtons.Left, 1, 60, 20, 0));
+
+            Assert.True(frm.Modified);
+            Assert.Equal(Color.Red.ToArgb(), ((Bitmap)frm.ImageSource).GetPixel(30, 20).ToArgb());
+            Directory.Delete(dir, true);
+        }
+
+        [Fact]
+        public void Defect_DirectionSetOnACaptureWithNoDistance_IsTakenByTheNext()
+        {
+            OleGate gate = OleGate.Instance(Constant.Provider, Constant.DataSource);
+            Assert.True(gate.ExecuteNonQuery("INSERT INTO 사업정보 (사업코드) VALUES ('B1')"));
+            Assert.True(gate.ExecuteNonQuery("INSERT INTO 보고서정보 (사업코드, 보고서번호) VALUES ('B1', 'R1')"));
+            string bmp = Path.Combine(Path.GetTempPath(), "capture_" + Guid.NewGuid().ToString("N") + ".bmp");
+            new Bitmap(64, 36).Save(bmp, ImageFormat.Bmp);
+            DataTable table = Table("이상정보", 1);
+            FrmDefect frm = new FrmDefect(null, table.DefaultView);
+            frm.FKCode = "R1";
+            frm.Show();
+            Call(frm, "AddCapFile", bmp);
+
+            Get<XDataGrid>(frm, "m_dgvDefect").Rows[0].Cells["주행방향"].Value = "역주행(끝->시작)";
+            Call(frm, "AddCapFile", bmp);
+
+            Assert.Equal(DBNull.Value, table.Rows[0]["거리"]);
+            Assert.Equal("역주행(끝->시작)", table.Rows[1]["주행방향"]);
+            frm.Close();
+            File.Delete(bmp);
         }
     }
 }
