@@ -18,11 +18,16 @@ namespace ElmeLix.GUI
 
         public Point m_ptCaption;
 
+        // Missing from caption files saved without a color; such a caption is drawn white.
+        [OptionalField]
+        public Color m_clrCaption;
+
         
         #region Construct && Destroy
         public DefectCaption()
         {
             m_ftCaption = new Font("돋움", 12, FontStyle.Bold , GraphicsUnit.Point);
+            m_clrCaption = Color.White;
 
             m_sCaption = "";
             m_ptCaption = new Point(50, 50);
@@ -34,13 +39,17 @@ namespace ElmeLix.GUI
 
             m_sCaption = caption;
             m_ptCaption = ptCaption;
+            m_clrCaption = clrCaption;
         }
         #endregion
 
         #region Draw
         public void DrawCaption(Graphics g)
         {
-            g.DrawString(m_sCaption, m_ftCaption, Brushes.White, m_ptCaption);
+            using (Brush brush = new SolidBrush(m_clrCaption.IsEmpty ? Color.White : m_clrCaption))
+            {
+                g.DrawString(m_sCaption, m_ftCaption, brush, m_ptCaption);
+            }
         }
         #endregion
 
@@ -90,7 +99,7 @@ namespace ElmeLix.GUI
         {
             private static readonly Type[] s_allowedTypes =
             {
-                typeof(DefectCaption), typeof(Font), typeof(Point), typeof(FontStyle), typeof(GraphicsUnit)
+                typeof(DefectCaption), typeof(Font), typeof(Point), typeof(FontStyle), typeof(GraphicsUnit), typeof(Color)
             };
 
             public override Type BindToType(string assemblyName, string typeName)
