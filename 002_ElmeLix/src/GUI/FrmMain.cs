@@ -342,7 +342,14 @@ namespace ElmeLix.GUI
 
             if (saveFileDlg.ShowDialog() == DialogResult.OK)
             {
-                File.Copy(Constant.DataSource, saveFileDlg.FileName, true);
+                try
+                {
+                    File.Copy(Constant.DataSource, saveFileDlg.FileName, true);
+                }
+                catch (Exception err)
+                {
+                    MessageBox.Show(err.Message);
+                }
             }
         }
 
@@ -537,7 +544,7 @@ namespace ElmeLix.GUI
 
         private void ShowFrmPrintSumExcel()
         {
-            if (Utility.HasMdiChild(this, "FrmPrintSumExcel"))
+            if (Utility.HasMdiChild(this, "FrmExcelSum"))
                 return;
 
             try
