@@ -286,7 +286,7 @@ namespace ElmeLix.Apps
         {
             string str = (string)o;
 
-            if (str.Length > 15)
+            if (str.Length > cnt)
                 str = str.Substring(0, cnt) + "...";
 
             return str;
