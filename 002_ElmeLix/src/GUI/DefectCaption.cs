@@ -18,8 +18,8 @@ namespace ElmeLix.GUI
 
         public Point m_ptCaption;
 
-        // Missing from caption files saved without a color; such a caption is drawn white.
-        [OptionalField]
+        // Not kept in the caption file; a loaded caption is drawn white.
+        [NonSerialized]
         public Color m_clrCaption;
 
         
@@ -27,7 +27,6 @@ namespace ElmeLix.GUI
         public DefectCaption()
         {
             m_ftCaption = new Font("돋움", 12, FontStyle.Bold , GraphicsUnit.Point);
-            m_clrCaption = Color.White;
 
             m_sCaption = "";
             m_ptCaption = new Point(50, 50);
@@ -99,7 +98,7 @@ namespace ElmeLix.GUI
         {
             private static readonly Type[] s_allowedTypes =
             {
-                typeof(DefectCaption), typeof(Font), typeof(Point), typeof(FontStyle), typeof(GraphicsUnit), typeof(Color)
+                typeof(DefectCaption), typeof(Font), typeof(Point), typeof(FontStyle), typeof(GraphicsUnit)
             };
 
             public override Type BindToType(string assemblyName, string typeName)
