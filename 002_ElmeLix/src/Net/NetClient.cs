@@ -461,7 +461,7 @@ namespace ElmeLix.Net
             try
             {
                 using (WebClient wcGetServerIP = new WebClient())
-                    Constant.ServerIP = wcGetServerIP.DownloadString("http://www.server-directory.example/serverip.dat");
+                    Constant.ServerIP = wcGetServerIP.DownloadString("https://www.server-directory.example/serverip.dat");
             }
             catch (Exception ex)
             {
