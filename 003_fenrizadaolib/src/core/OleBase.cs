@@ -18,7 +18,7 @@ namespace fenriza.daolib.core
 
             try
             {
-                dbconn = new OleDbConnection(sConn.ToString());
+                dbconn = new OleDbConnection(sConn);
 
                 dbcmd = new OleDbCommand(sQuery, dbconn);
 
@@ -54,7 +54,7 @@ namespace fenriza.daolib.core
 
             try
             {
-                dbconn = new OleDbConnection(sConn.ToString());
+                dbconn = new OleDbConnection(sConn);
 
                 dbcmd = new OleDbCommand(sQuery, dbconn);
 
@@ -83,7 +83,7 @@ namespace fenriza.daolib.core
 
             try
             {
-                dbconn = new OleDbConnection(sConn.ToString());
+                dbconn = new OleDbConnection(sConn);
 
                 dbcmd = new OleDbCommand(sQuery, dbconn);
 
@@ -119,7 +119,7 @@ namespace fenriza.daolib.core
 
             try
             {
-                dbconn = new OleDbConnection(sConn.ToString());
+                dbconn = new OleDbConnection(sConn);
 
                 dbcmd = new OleDbCommand(sQuery, dbconn);
 
@@ -166,7 +166,7 @@ namespace fenriza.daolib.core
 
             try
             {
-                dbconn = new OleDbConnection(sConn.ToString());
+                dbconn = new OleDbConnection(sConn);
 
                 dbcmd = new OleDbCommand(sQuery, dbconn);
 
@@ -207,7 +207,7 @@ namespace fenriza.daolib.core
 
             try
             {
-                dbconn = new OleDbConnection(sConn.ToString());
+                dbconn = new OleDbConnection(sConn);
 
                 dbcmd = new OleDbCommand(sQuery, dbconn);
 
