@@ -66,12 +66,11 @@ namespace AutoUpdate
 
                 conn = new MySqlConnection(GetDBConnString(Constants.ServerIP, "3306", "Sicasmaster", "root", "DB_PASSWORD_PLACEHOLDER"));
 
-                string whereCause = "lang=" + Constants.LocalLang + " AND regdate > @regdate";
+                string whereClause = "lang=" + Constants.LocalLang + " AND regdate > @regdate";
 
-                string query = "SELECT COUNT(*) FROM updatefile WHERE " + whereCause;
+                string query = "SELECT COUNT(*) FROM updatefile WHERE " + whereClause;
 
                 MySqlCommand cmd = new MySqlCommand(query, conn);
-                cmd = new MySqlCommand(query, conn);
                 cmd.Parameters.AddWithValue("@regdate", Constants.OldVersion);
 
                 cmd.CommandType = CommandType.Text;
@@ -81,7 +80,7 @@ namespace AutoUpdate
 
                 if (updateCnt > 0)
                 {
-                    query = "SELECT regdate,filename,folderpath,image FROM updatefile WHERE " + whereCause + " ORDER BY regdate";
+                    query = "SELECT regdate,filename,folderpath,image FROM updatefile WHERE " + whereClause + " ORDER BY regdate";
                     cmd = new MySqlCommand(query, conn);
                     cmd.Parameters.AddWithValue("@regdate", Constants.OldVersion);
                     cmd.CommandType = CommandType.Text;
@@ -111,8 +110,8 @@ namespace AutoUpdate
                 else 
                     UpdateLog(100, "no files updated..");
                 
-                System.Threading.Mutex m_MutexChkDuple = new System.Threading.Mutex(false, "PipeData");
-                bool bOwned = m_MutexChkDuple.WaitOne(5000);
+                System.Threading.Mutex mutexChkDuple = new System.Threading.Mutex(false, "PipeData");
+                bool bOwned = mutexChkDuple.WaitOne(5000);
 
                 System.Threading.Thread.Sleep(2000);
 
@@ -121,8 +120,8 @@ namespace AutoUpdate
                 pr_start.Start();
 
                 if (bOwned)
-                    m_MutexChkDuple.ReleaseMutex();
-                m_MutexChkDuple.Close();
+                    mutexChkDuple.ReleaseMutex();
+                mutexChkDuple.Close();
             } catch (Exception ex) {
                 MessageBox.Show("update error !! : " + ex.Message);
             } finally {
@@ -167,7 +166,7 @@ namespace AutoUpdate
             return full.StartsWith(root, StringComparison.OrdinalIgnoreCase);
         }
 
-        #region GetDBConnString (Connection String 만들기) - OK
+        #region GetDBConnString (Connection String 만들기)
         /// <summary>
         /// Connection String 만들기
         /// </summary>
@@ -189,7 +188,7 @@ namespace AutoUpdate
         }
         #endregion
 
-        #region UpdateLog (프로그래스바 및 로그 표시) - OK
+        #region UpdateLog (프로그래스바 및 로그 표시)
         /// <summary>
         /// 프로그래스바 및 로그 표시
         /// </summary>
