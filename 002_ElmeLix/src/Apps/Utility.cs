@@ -114,7 +114,7 @@ namespace ElmeLix.Apps
         //----------------------------------------
         // 해당 디렉토리 있는지 없는 확인
         //----------------------------------------
-        public static void IsDirExistNotCreate(string dirPath)
+        public static void CreateDirIfNotExist(string dirPath)
         {
             try
             {
@@ -231,7 +231,7 @@ namespace ElmeLix.Apps
         /// 웹페이지 호출
         /// </summary>
         /// <param name="strURL"></param>
-        public static void NavagateURL(string strURL)
+        public static void NavigateURL(string strURL)
         {
             ProcessStartInfo psi = new ProcessStartInfo("IExplore.exe");
             psi.WindowStyle = ProcessWindowStyle.Normal;

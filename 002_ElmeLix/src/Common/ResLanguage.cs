@@ -45,7 +45,7 @@ namespace ElmeLix.Common
         public const string serverip = "접속아이피";
         public const string port = "통신포트";
         public const string fileport = "파일포트";
-        public const string uesrid = "회원아이디";
+        public const string userid = "회원아이디";
         public const string userpwd = "패스워드";
 
         public const string Working = "작업중..";
@@ -54,8 +54,8 @@ namespace ElmeLix.Common
         public const string ExportCompleted = "내보내기 작업 완료.";
         public const string MergeCompleted = "합치기 작업 완료.";
 
-        public const string FullSuervey = "완주";
-        public const string NotFullSuervey = "미완주";
+        public const string FullSurvey = "완주";
+        public const string NotFullSurvey = "미완주";
 
         public const string SelectMultiImgFile = "이미지파일을 선택하세요.(다중파일 선택 가능)";
 
@@ -99,10 +99,10 @@ namespace ElmeLix.Common
                                           + "\r\n"
                                           + "복구할 수 없습니다. 미리 백업하시기 바랍니다.";
 
-        public const string SameBizExit = "동일한 사업코드가 존재합니다.";
-        public const string SameRptExit = "동일한 보고서번호가 존재합니다. 모든 사업정보내의 보고서번호는 고유해야 합니다"; 
+        public const string SameBizExist = "동일한 사업코드가 존재합니다.";
+        public const string SameRptExist = "동일한 보고서번호가 존재합니다. 모든 사업정보내의 보고서번호는 고유해야 합니다"; 
         public const string SameItemExist = "동일한 항목이 존재합니다.";
-        public const string RptNotExit = "존재하지 않는 보고서 번호입니다. 새로 생성 해 주세요.";
+        public const string RptNotExist = "존재하지 않는 보고서 번호입니다. 새로 생성 해 주세요.";
 
         public const string NoSelectedItem = "선택된 항목이 없습니다.";
         public const string NoSelectedDB = "선택된 프로젝트파일이 없습니다. 새로생성하거나 선택해주세요.";
@@ -141,7 +141,7 @@ namespace ElmeLix.Common
 
         public const string TotalHastobeBigger = "[연장]값은 [총주행거리]값보다 커야합니다";
         
-        public const string DrainMapNotFinded = "드레인맵을 찾을 수 없습니다.";
+        public const string DrainMapNotFound = "드레인맵을 찾을 수 없습니다.";
         public const string DrainMapClosed = "드레인맵 프로그램을 종료합니다.";
     }
 

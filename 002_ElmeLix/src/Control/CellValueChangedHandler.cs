@@ -7,6 +7,6 @@ namespace ElmeLix.Control
     public delegate void MouseDownEventHandler(Int32 nCol, Int32 nRow);
     public delegate void MouseUpEventHandler(Int32 nCol, Int32 nRow);
     public delegate void DoubleClickEventHandler(Int32 nCol, Int32 nRow);
-    public delegate void LinkClickedEventHandler2(Int32 nCol, Int32 nRow);
+    public delegate void CellLinkClickedHandler(Int32 nCol, Int32 nRow);
 
 }

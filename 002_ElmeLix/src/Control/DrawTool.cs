@@ -125,7 +125,7 @@ namespace ElmeLix.Control
         /// <summary>
         /// 선 두께 선택 대화상자
         /// </summary>
-        public void ShowDlgThinkness()
+        public void ShowDlgThickness()
         {
             NumericUpDown nm = new NumericUpDown();
             nm.Minimum = 1;

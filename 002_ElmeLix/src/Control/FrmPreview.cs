@@ -256,7 +256,7 @@ namespace ElmeLix.Control
 
         private void btnThickness_Click(object sender, EventArgs e)
         {
-            m_drawTool.ShowDlgThinkness();
+            m_drawTool.ShowDlgThickness();
         }
 
         /// <summary>

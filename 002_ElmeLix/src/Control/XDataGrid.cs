@@ -36,7 +36,7 @@ namespace ElmeLix.Control
 
         public event CellValueChangedHandler cellValueChangedEvent;
         public event MouseUpEventHandler mouseUpEvent;
-        public event LinkClickedEventHandler2 linkClickedEvent;
+        public event CellLinkClickedHandler linkClickedEvent;
 
         #endregion
 

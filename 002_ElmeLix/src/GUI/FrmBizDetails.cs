@@ -75,7 +75,7 @@ namespace ElmeLix.GUI
                     cmd = new OleDbCommand("SELECT COUNT(*) FROM 사업정보 WHERE 사업코드=?", conn);
                     cmd.Parameters.AddWithValue("@사업코드", strBizCode);
                     if ((int)cmd.ExecuteScalar() > 0)
-                        return ResStrMsg.SameBizExit;
+                        return ResStrMsg.SameBizExist;
 
                     cmd = new OleDbCommand("INSERT INTO 사업정보 (사업명, 발주처, 사업시작일, 사업완료일, 사업코드) VALUES (?, ?, ?, ?, ?)", conn);
                 }

@@ -518,7 +518,7 @@ namespace ElmeLix.GUI
                 this.m_dgvDefect.cellValueChangedEvent += new CellValueChangedHandler(this.m_dgvFalut_CellValueChanged);
                 this.m_dgvDefect.SelectionChanged += new EventHandler(this.m_dgvDefect_SelectionChanged);
                 this.m_dgvDefect.mouseUpEvent += new MouseUpEventHandler(this.m_dgvDefect_MouseUp);
-                this.m_dgvDefect.linkClickedEvent += new LinkClickedEventHandler2(this.m_dgvDefect_LinkClicked);
+                this.m_dgvDefect.linkClickedEvent += new CellLinkClickedHandler(this.m_dgvDefect_LinkClicked);
                 this.splitContainer2.Panel2.Controls.Add(this.m_dgvDefect);
                 this.m_dgvDefect.DataSource = this.m_dvDefect;
                 this.m_dgvDefect.FKCode = this.m_FKCode;
@@ -1213,7 +1213,7 @@ namespace ElmeLix.GUI
 
         private void tsbHelper_Click(object sender, EventArgs e)
         {
-            Utility.NavagateURL("http://www.manual-host.example/help/Defect.html");
+            Utility.NavigateURL("http://www.manual-host.example/help/Defect.html");
         }
 
         private void tsbIncreBright_Click(object sender, EventArgs e)

@@ -23,7 +23,7 @@ namespace ElmeLix.GUI
         {
             m_frmPrgExcel.UpdatePrg(ResStrTxt.PrgMsgExcel2, 20);
 
-            Utility.IsDirExistNotCreate(Constant.OutputFolder);
+            Utility.CreateDirIfNotExist(Constant.OutputFolder);
             string strFile = Path.Combine(Constant.OutputFolder,
                 strTitle + "_" + m_dtBiz.Rows[cboBiz.SelectedIndex]["사업코드"].ToString() + "_" + DateTime.Now.ToString("yyyyMMddHHmmss") + ".xlsx");
 

@@ -429,7 +429,7 @@ namespace ElmeLix.GUI
 
         private void tsmiHelpSite_Click(object sender, EventArgs e)
         {
-            Utility.NavagateURL("http://www.sewerhelp.example/help/PrintSumExcel.html");
+            Utility.NavigateURL("http://www.sewerhelp.example/help/PrintSumExcel.html");
         }
         #endregion
 

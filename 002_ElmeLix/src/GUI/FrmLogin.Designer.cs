@@ -31,7 +31,7 @@ namespace ElmeLix.GUI
             this.lblUserID.Name = "lblUserID";
             this.lblUserID.Size = new System.Drawing.Size(80, 21);
             this.lblUserID.TabIndex = 0;
-            this.lblUserID.Text = ElmeLix.Common.ResStrTxt.uesrid;
+            this.lblUserID.Text = ElmeLix.Common.ResStrTxt.userid;
             this.lblUserID.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // lblUserPwd

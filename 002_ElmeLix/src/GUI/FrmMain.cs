@@ -832,7 +832,7 @@ namespace ElmeLix.GUI
 
         private void tsmiPrintEquipSpec_Click(object sender, EventArgs e)
         {
-            Apps.Utility.NavagateURL(@"http://www.product-site.example/download/장비사양서.doc");
+            Apps.Utility.NavigateURL(@"http://www.product-site.example/download/장비사양서.doc");
         }
 
         private void tsmiPrintRptSumExcel_Click(object sender, EventArgs e)
@@ -925,7 +925,7 @@ namespace ElmeLix.GUI
 
         private void tsmiHelpSite_Click(object sender, EventArgs e)
         {
-            Apps.Utility.NavagateURL("http://www.product-site.example/help");
+            Apps.Utility.NavigateURL("http://www.product-site.example/help");
         }
 
         private void tsmiHelpUpdate_Click(object sender, EventArgs e)
@@ -940,12 +940,12 @@ namespace ElmeLix.GUI
         }
         private void tsmiSitePipedata_Click(object sender, EventArgs e)
         {
-            Apps.Utility.NavagateURL("http://www.association.example/");
+            Apps.Utility.NavigateURL("http://www.association.example/");
         }
 
         private void tsmiSiteTap_Click(object sender, EventArgs e)
         {
-            Apps.Utility.NavagateURL("http://www.product-site.example/");
+            Apps.Utility.NavigateURL("http://www.product-site.example/");
         }
         #endregion
         #endregion

@@ -711,7 +711,7 @@ namespace ElmeLix.GUI
 
         private void tsbHelp_Click(object sender, EventArgs e)
         {
-            Utility.NavagateURL("http://help.example/help/ManageRptNet.html");
+            Utility.NavigateURL("http://help.example/help/ManageRptNet.html");
         }
 
         /// <summary>

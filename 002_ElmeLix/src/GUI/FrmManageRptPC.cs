@@ -648,7 +648,7 @@ namespace ElmeLix.GUI
 
 		private void tsbHelp_Click(object sender, EventArgs e)
 		{
-			Utility.NavagateURL("http://www.docs-host.example/help/ManageRptPC.html");
+			Utility.NavigateURL("http://www.docs-host.example/help/ManageRptPC.html");
 		}
 
 		/// <summary> 

@@ -1504,7 +1504,7 @@ namespace ElmeLix.GUI
             m_sOutput = Constant.OutputFolder + Path.DirectorySeparatorChar + cboBiz.Text;
 
             if (chkSaveImage.Checked)
-                Utility.IsDirExistNotCreate(m_sOutput + "\\images");
+                Utility.CreateDirIfNotExist(m_sOutput + "\\images");
         }
 
 
@@ -3044,7 +3044,7 @@ namespace ElmeLix.GUI
 
         private void tsbHelp_Click(object sender, EventArgs e)
         {
-            Utility.NavagateURL("http://www.help-portal.example/help/PrintComm.html") ;
+            Utility.NavigateURL("http://www.help-portal.example/help/PrintComm.html") ;
         }
 
         private void rbLogo1_CheckedChanged(object sender, EventArgs e)

@@ -1116,7 +1116,7 @@ namespace ElmeLix.GUI
         }
         private void tsbHelp_Click(object sender, EventArgs e)
         {
-            Utility.NavagateURL("http://www.manual-host.example/help/PrintSum.html");
+            Utility.NavigateURL("http://www.manual-host.example/help/PrintSum.html");
         }
         private void rbLogo1_CheckedChanged(object sender, EventArgs e)
         {

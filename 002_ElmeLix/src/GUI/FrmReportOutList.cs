@@ -111,10 +111,10 @@ namespace ElmeLix.GUI
 
         private void btnAddReport_Click(object sender, EventArgs e)
         {
-            AddReort();
+            AddReport();
         }
 
-        private void AddReort()
+        private void AddReport()
         {
             if (this.lvReportOutList.SelectedItems.Count > 0)
             {
@@ -137,7 +137,7 @@ namespace ElmeLix.GUI
 
         private void lvReportOutList_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            AddReort();
+            AddReport();
         }
 
     }
