@@ -92,10 +92,10 @@ namespace ElmeLix.GUI
 
         private void AddCapFile(string sFilePath)
         {
-            string str = Utility.GetFileExtFromFileName(sFilePath).ToUpper();
+            string ext = Utility.GetFileExtFromFileName(sFilePath).ToUpper();
             // Only BMP, JPG and GIF files are imported, and the extension comparison ignores case.
             // Other files return without a message.
-            if (((str != "BMP") && (str != "JPG")) && (str != "GIF"))
+            if (((ext != "BMP") && (ext != "JPG")) && (ext != "GIF"))
             {
                 return;
             }
@@ -103,11 +103,11 @@ namespace ElmeLix.GUI
             try
             {
                 Bitmap image = new Bitmap(sFilePath);
-                Bitmap bitmap2 = new Bitmap(image, 0x280, 360);
+                Bitmap scaled = new Bitmap(image, 640, 360);
                 stream = new MemoryStream();
-                bitmap2.Save(stream, ImageFormat.Jpeg);
+                scaled.Save(stream, ImageFormat.Jpeg);
                 image.Dispose();
-                bitmap2.Dispose();
+                scaled.Dispose();
                 DataRow row = ((DataView) this.m_dgvDefect.DataSource).Table.NewRow();
                 row["이상번호"] = Guid.NewGuid().ToString();
                 row[2] = this.m_strOldDir;
@@ -115,10 +115,10 @@ namespace ElmeLix.GUI
                 row[5] = "기타";
                 row[6] = "없음";
                 row[8] = stream.GetBuffer();
-                string str2 = Utility.GetTimeFromCapFile(sFilePath);
-                if (str2 != null)
+                string capTime = Utility.GetTimeFromCapFile(sFilePath);
+                if (capTime != null)
                 {
-                    row[9] = str2;
+                    row[9] = capTime;
                 }
                 else
                 {
@@ -147,40 +147,39 @@ namespace ElmeLix.GUI
             try
             {
                 Bitmap bmpFromBuffer;
-                Bitmap bitmap2;
+                Bitmap frame;
                 DataRow row;
                 Image image = this.pbxCap.Image;
                 bmpFromBuffer = this.m_DShow.GetBmpFromBuffer();
-                bitmap2 = null;
                 // With no frame in the buffer, a blank 640x360 bitmap is stored, so a row is still
                 // added.
                 if (bmpFromBuffer != null)
                 {
-                    bitmap2 = new Bitmap(bmpFromBuffer, 0x280, 360);
+                    frame = new Bitmap(bmpFromBuffer, 640, 360);
                 }
                 else
                 {
-                    bitmap2 = new Bitmap(640, 360);
+                    frame = new Bitmap(640, 360);
                 }
                 // The old image is disposed only after the PictureBox holds the new one, so it
                 // never paints a disposed bitmap.
-                this.pbxCap.Image = new Bitmap(bitmap2, this.pbxCap.Width, this.pbxCap.Height);
+                this.pbxCap.Image = new Bitmap(frame, this.pbxCap.Width, this.pbxCap.Height);
                 if (image != null)
                 {
                     image.Dispose();
                     image = null;
                 }
                 MemoryStream stream = new MemoryStream();
-                bitmap2.Save(stream, ImageFormat.Jpeg);
+                frame.Save(stream, ImageFormat.Jpeg);
                 if (bmpFromBuffer != null)
                 {
                     bmpFromBuffer.Dispose();
                     bmpFromBuffer = null;
                 }
-                if (bitmap2 != null)
+                if (frame != null)
                 {
-                    bitmap2.Dispose();
-                    bitmap2 = null;
+                    frame.Dispose();
+                    frame = null;
                 }
                 row = this.m_dvDefect.Table.NewRow();
                 row["이상번호"] = Guid.NewGuid().ToString();
@@ -195,16 +194,16 @@ namespace ElmeLix.GUI
                 // Divides 100-ns units down to whole seconds, then splits them into H:M:S.
                 // Example: 3725 s gives 01:02:05. "{0, 2:00}" pads each part to two digits, and
                 // hours above 99 print in full.
-                long num = this.m_DShow.GetCurPos() / 10000000L;
-                int num2 = (int) (num / 3600L);
-                int num3 = (int) ((num % 3600L) / 60L);
-                int num4 = (int) (num % 60L);
+                long totalSec = this.m_DShow.GetCurPos() / 10000000L;
+                int hours = (int) (totalSec / 3600L);
+                int minutes = (int) ((totalSec % 3600L) / 60L);
+                int seconds = (int) (totalSec % 60L);
                 StringBuilder builder = new StringBuilder();
-                builder.Append(string.Format("{0, 2:00}", num2));
+                builder.Append(string.Format("{0, 2:00}", hours));
                 builder.Append(":");
-                builder.Append(string.Format("{0, 2:00}", num3));
+                builder.Append(string.Format("{0, 2:00}", minutes));
                 builder.Append(":");
-                builder.Append(string.Format("{0, 2:00}", num4));
+                builder.Append(string.Format("{0, 2:00}", seconds));
                 row[9] = builder.ToString();
                 this.m_dvDefect.Table.Rows.Add(row);
                 flag = true;
@@ -295,21 +294,21 @@ namespace ElmeLix.GUI
                 this.btnStop_Click(this, null);
                 try
                 {
-                    OpenFileDialogEx dialog2 = new OpenFileDialogEx();
-                    dialog2.Title = "Open Media File...";
-                    dialog2.InitialDirectory = XmlData.Instance.GetConfigString("Document", "AVIPath");
-                    dialog2.Filter = "Video Files (avi qt mov mpg mpeg m1v mp4)|*.avi;*.asf;*.wmv;*.wma;*.wmf;*.qt;*.mov;*.mpg;*.mpeg;*.m1v;*.mp4|All Files (*.*)|*.*";
-                    if (dialog2.ShowDialog() != DialogResult.OK)
+                    OpenFileDialogEx dialog = new OpenFileDialogEx();
+                    dialog.Title = "Open Media File...";
+                    dialog.InitialDirectory = XmlData.Instance.GetConfigString("Document", "AVIPath");
+                    dialog.Filter = "Video Files (avi qt mov mpg mpeg m1v mp4)|*.avi;*.asf;*.wmv;*.wma;*.wmf;*.qt;*.mov;*.mpg;*.mpeg;*.m1v;*.mp4|All Files (*.*)|*.*";
+                    if (dialog.ShowDialog() != DialogResult.OK)
                     {
                         return;
                     }
-                    if (string.IsNullOrEmpty(dialog2.FileName))
+                    if (string.IsNullOrEmpty(dialog.FileName))
                     {
                         return;
                     }
-                    string folderFromPath = Utility.GetFolderFromPath(dialog2.FileName);
+                    string folderFromPath = Utility.GetFolderFromPath(dialog.FileName);
                     XmlData.Instance.SaveConfigString("Document", "AVIPath", folderFromPath);
-                    this.OpenAVI(dialog2.FileName, null);
+                    this.OpenAVI(dialog.FileName, null);
                 }
                 catch (Exception exception)
                 {
@@ -415,35 +414,35 @@ namespace ElmeLix.GUI
         {
             string[] strArray = strTime.Split(new char[] { ':' });
             // Converts "HH:MM:SS" to 100-nanosecond units, the unit GetCurPos and SetCurPos use
-            // here (0xe10 is 3600 s per hour, 0x989680 is 10,000,000 units per second). Example:
-            // "00:01:30" gives 90 s, which is 900,000,000. The string must have at least three
-            // colon-separated numeric parts, or Split and Convert throw.
-            long num = ((((Convert.ToInt32(strArray[0]) * 0xe10) + (Convert.ToInt32(strArray[1]) * 60)) + Convert.ToInt32(strArray[2])) * 0x989680L);
-            long num2 = this.m_DShow.GetStopPos();
-            if (num < 0L)
+            // here (10,000,000 units per second). Example: "00:01:30" gives 90 s, which is
+            // 900,000,000. The string must have at least three colon-separated numeric parts, or
+            // Split and Convert throw.
+            long pos = ((((Convert.ToInt32(strArray[0]) * 3600) + (Convert.ToInt32(strArray[1]) * 60)) + Convert.ToInt32(strArray[2])) * 10000000L);
+            long stopPos = this.m_DShow.GetStopPos();
+            if (pos < 0L)
             {
                 return 0L;
             }
             // A time past the stream's stop position returns -1. OpenAVI reads any negative result
             // as "the video no longer matches" and asks for another file, so keep this sentinel
             // negative.
-            if (num > num2)
+            if (pos > stopPos)
             {
                 return -1L;
             }
-            return num;
+            return pos;
         }
 
         public void ImgCapture()
         {
-            OpenFileDialogEx dialog2 = new OpenFileDialogEx();
-            dialog2.Title = "이미지파일을 선택하세요.(다중파일 선택 가능)";
-            dialog2.InitialDirectory = XmlData.Instance.GetConfigString("Document", "ImgPath");
-            dialog2.Filter = "이미지파일(*.bmp,*.jpg,*.gif)|*.bmp;*.jpg;*.gif|이미지파일(*.*)|*.*";
-            dialog2.Multiselect = true;
-            if (dialog2.ShowDialog() == DialogResult.OK)
+            OpenFileDialogEx dialog = new OpenFileDialogEx();
+            dialog.Title = "이미지파일을 선택하세요.(다중파일 선택 가능)";
+            dialog.InitialDirectory = XmlData.Instance.GetConfigString("Document", "ImgPath");
+            dialog.Filter = "이미지파일(*.bmp,*.jpg,*.gif)|*.bmp;*.jpg;*.gif|이미지파일(*.*)|*.*";
+            dialog.Multiselect = true;
+            if (dialog.ShowDialog() == DialogResult.OK)
             {
-                string[] fileNames = dialog2.FileNames;
+                string[] fileNames = dialog.FileNames;
                 // Sorting adds rows in file-name order. The folder of the first file becomes the
                 // next initial directory.
                 Array.Sort<string>(fileNames);
@@ -454,16 +453,16 @@ namespace ElmeLix.GUI
                 {
                     // The catch is outside the loop. One unreadable file stops the rest, while
                     // rows already added stay in the table.
-                    foreach (string str2 in fileNames)
+                    foreach (string fileName in fileNames)
                     {
-                        Bitmap image = new Bitmap(str2);
-                        Bitmap bitmap2 = new Bitmap(image, 0x280, 360);
+                        Bitmap image = new Bitmap(fileName);
+                        Bitmap scaled = new Bitmap(image, 640, 360);
                         stream = new MemoryStream();
-                        bitmap2.Save(stream, ImageFormat.Jpeg);
+                        scaled.Save(stream, ImageFormat.Jpeg);
                         image.Dispose();
                         image = null;
-                        bitmap2.Dispose();
-                        bitmap2 = null;
+                        scaled.Dispose();
+                        scaled = null;
                         DataRow row = this.m_dvDefect.Table.NewRow();
                         row["이상번호"] = Guid.NewGuid().ToString();
                         row[2] = this.m_strOldDir;
@@ -515,7 +514,7 @@ namespace ElmeLix.GUI
                 this.m_dgvDefect.SetColReadOnly(6, true);
                 this.m_dgvDefect.SetColFill(7);
                 this.m_dgvDefect.AutoSave = false;
-                this.m_dgvDefect.cellValueChangedEvent += new CellValueChangedHandler(this.m_dgvFalut_CellValueChanged);
+                this.m_dgvDefect.cellValueChangedEvent += new CellValueChangedHandler(this.m_dgvDefect_CellValueChanged);
                 this.m_dgvDefect.SelectionChanged += new EventHandler(this.m_dgvDefect_SelectionChanged);
                 this.m_dgvDefect.mouseUpEvent += new MouseUpEventHandler(this.m_dgvDefect_MouseUp);
                 this.m_dgvDefect.linkClickedEvent += new CellLinkClickedHandler(this.m_dgvDefect_LinkClicked);
@@ -585,8 +584,8 @@ namespace ElmeLix.GUI
             this.splitContainer1.Orientation = Orientation.Horizontal;
             this.splitContainer1.Panel1.Controls.Add(this.tsMain);
             this.splitContainer1.Panel2.Controls.Add(this.splitContainer2);
-            this.splitContainer1.Size = new Size(0x464, 0x2e2);
-            this.splitContainer1.SplitterDistance = 0x19;
+            this.splitContainer1.Size = new Size(1124, 738);
+            this.splitContainer1.SplitterDistance = 25;
             this.splitContainer1.SplitterWidth = 1;
             this.splitContainer1.TabIndex = 0;
             this.splitContainer2.BackColor = SystemColors.AppWorkspace;
@@ -612,38 +611,38 @@ namespace ElmeLix.GUI
             this.splitContainer2.Panel1.Controls.Add(this.pbxAvi);
             this.splitContainer2.Panel1.Controls.Add(this.trackNow);
             this.splitContainer2.Panel2.BackColor = SystemColors.AppWorkspace;
-            this.splitContainer2.Size = new Size(0x464, 0x2cc);
-            this.splitContainer2.SplitterDistance = 0x18d;
+            this.splitContainer2.Size = new Size(1124, 716);
+            this.splitContainer2.SplitterDistance = 397;
             this.splitContainer2.SplitterWidth = 1;
             this.splitContainer2.TabIndex = 0;
             this.btnExit.BackColor = Color.WhiteSmoke;
-            this.btnExit.Font = new Font("Gulim", 9f, FontStyle.Bold, GraphicsUnit.Point, 0x81);
-            this.btnExit.Image = (Image) Resources.ico_exit;
-            this.btnExit.Location = new Point(0x3fd, 0x15c);
+            this.btnExit.Font = new Font("Gulim", 9f, FontStyle.Bold, GraphicsUnit.Point, 129);
+            this.btnExit.Image = Resources.ico_exit;
+            this.btnExit.Location = new Point(1021, 348);
             this.btnExit.Name = "btnExit";
-            this.btnExit.Size = new Size(0x59, 0x24);
-            this.btnExit.TabIndex = 0x4c;
+            this.btnExit.Size = new Size(89, 36);
+            this.btnExit.TabIndex = 76;
             this.btnExit.Text = " 창닫기";
             this.btnExit.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.btnExit.UseVisualStyleBackColor = false;
             this.btnExit.Click += new EventHandler(this.btnExit_Click);
-            this.btnImgCapture.Font = new Font("Dotum", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0x81);
+            this.btnImgCapture.Font = new Font("Dotum", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 129);
             this.btnImgCapture.ForeColor = SystemColors.ControlText;
-            this.btnImgCapture.Image = (Image) Resources.ico_imgcapture;
-            this.btnImgCapture.Location = new Point(0x340, 0x15c);
+            this.btnImgCapture.Image = Resources.ico_imgcapture;
+            this.btnImgCapture.Location = new Point(832, 348);
             this.btnImgCapture.Name = "btnImgCapture";
-            this.btnImgCapture.Size = new Size(0x59, 0x24);
-            this.btnImgCapture.TabIndex = 0x49;
+            this.btnImgCapture.Size = new Size(89, 36);
+            this.btnImgCapture.TabIndex = 73;
             this.btnImgCapture.Text = "이미지캡쳐";
             this.btnImgCapture.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.btnImgCapture.UseVisualStyleBackColor = false;
             this.btnImgCapture.Click += new EventHandler(this.btnImgCapture_Click);
-            this.btnRecapture.Font = new Font("Gulim", 9f, FontStyle.Bold, GraphicsUnit.Point, 0x81);
+            this.btnRecapture.Font = new Font("Gulim", 9f, FontStyle.Bold, GraphicsUnit.Point, 129);
             this.btnRecapture.ForeColor = SystemColors.ControlText;
-            this.btnRecapture.Image = (Image) Resources.avi_recapture;
-            this.btnRecapture.Location = new Point(0x2e2, 0x15c);
+            this.btnRecapture.Image = Resources.avi_recapture;
+            this.btnRecapture.Location = new Point(738, 348);
             this.btnRecapture.Name = "btnRecapture";
-            this.btnRecapture.Size = new Size(0x59, 0x24);
+            this.btnRecapture.Size = new Size(89, 36);
             this.btnRecapture.TabIndex = 60;
             this.btnRecapture.Text = " 재캡쳐";
             this.btnRecapture.TextImageRelation = TextImageRelation.ImageBeforeText;
@@ -651,84 +650,84 @@ namespace ElmeLix.GUI
             this.btnRecapture.Click += new EventHandler(this.btnRecapture_Click);
             this.pbxCap.BackColor = Color.Black;
             this.pbxCap.BorderStyle = BorderStyle.FixedSingle;
-            this.pbxCap.Location = new Point(0x239, 12);
+            this.pbxCap.Location = new Point(569, 12);
             this.pbxCap.Name = "pbxCap";
             this.pbxCap.Size = new Size(540, 320);
-            this.pbxCap.TabIndex = 0x35;
+            this.pbxCap.TabIndex = 53;
             this.pbxCap.TabStop = false;
             this.btnOpen.BackColor = Color.WhiteSmoke;
-            this.btnOpen.Font = new Font("Gulim", 9f, FontStyle.Bold, GraphicsUnit.Point, 0x81);
+            this.btnOpen.Font = new Font("Gulim", 9f, FontStyle.Bold, GraphicsUnit.Point, 129);
             this.btnOpen.ForeColor = Color.SaddleBrown;
-            this.btnOpen.Image = (Image) Resources.ico_fileopen;
-            this.btnOpen.Location = new Point(0x39e, 0x15c);
+            this.btnOpen.Image = Resources.ico_fileopen;
+            this.btnOpen.Location = new Point(926, 348);
             this.btnOpen.Name = "btnOpen";
-            this.btnOpen.Size = new Size(0x59, 0x24);
-            this.btnOpen.TabIndex = 0x2b;
+            this.btnOpen.Size = new Size(89, 36);
+            this.btnOpen.TabIndex = 43;
             this.btnOpen.Text = "파일열기";
             this.btnOpen.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.btnOpen.UseVisualStyleBackColor = false;
             this.btnOpen.Click += new EventHandler(this.btnOpen_Click);
             this.btnCapture.BackColor = Color.LightYellow;
-            this.btnCapture.Font = new Font("Gulim", 9f, FontStyle.Bold, GraphicsUnit.Point, 0x81);
+            this.btnCapture.Font = new Font("Gulim", 9f, FontStyle.Bold, GraphicsUnit.Point, 129);
             this.btnCapture.ForeColor = Color.Firebrick;
-            this.btnCapture.Image = (Image) Resources.avi_capture;
-            this.btnCapture.Location = new Point(0x239, 0x15c);
+            this.btnCapture.Image = Resources.avi_capture;
+            this.btnCapture.Location = new Point(569, 348);
             this.btnCapture.Name = "btnCapture";
-            this.btnCapture.Size = new Size(0xa3, 0x24);
-            this.btnCapture.TabIndex = 0x33;
+            this.btnCapture.Size = new Size(163, 36);
+            this.btnCapture.TabIndex = 51;
             this.btnCapture.Text = "   정지 영상 캡쳐";
             this.btnCapture.TextImageRelation = TextImageRelation.ImageBeforeText;
             this.btnCapture.UseVisualStyleBackColor = false;
             this.btnCapture.Click += new EventHandler(this.btnCapture_Click);
-            this.btnFoward.Font = new Font("Dotum", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0x81);
-            this.btnFoward.Image = (Image) Resources.avi_foward;
-            this.btnFoward.Location = new Point(0x108, 360);
+            this.btnFoward.Font = new Font("Dotum", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 129);
+            this.btnFoward.Image = Resources.avi_foward;
+            this.btnFoward.Location = new Point(264, 360);
             this.btnFoward.Name = "btnFoward";
-            this.btnFoward.Size = new Size(0x3b, 0x18);
-            this.btnFoward.TabIndex = 0x32;
+            this.btnFoward.Size = new Size(59, 24);
+            this.btnFoward.TabIndex = 50;
             this.btnFoward.UseVisualStyleBackColor = true;
             this.btnFoward.Click += new EventHandler(this.btnFoward_Click);
-            this.btnReward.Font = new Font("Dotum", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0x81);
-            this.btnReward.Image = (Image) Resources.avi_reward;
+            this.btnReward.Font = new Font("Dotum", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 129);
+            this.btnReward.Image = Resources.avi_reward;
             this.btnReward.Location = new Point(200, 360);
             this.btnReward.Name = "btnReward";
-            this.btnReward.Size = new Size(0x3b, 0x18);
-            this.btnReward.TabIndex = 0x31;
+            this.btnReward.Size = new Size(59, 24);
+            this.btnReward.TabIndex = 49;
             this.btnReward.UseVisualStyleBackColor = true;
             this.btnReward.Click += new EventHandler(this.btnReward_Click);
             this.lblTime.BackColor = Color.Navy;
-            this.lblTime.Font = new Font("Dotum", 9f, FontStyle.Regular, GraphicsUnit.Point, 0x81);
+            this.lblTime.Font = new Font("Dotum", 9f, FontStyle.Regular, GraphicsUnit.Point, 129);
             this.lblTime.ForeColor = Color.White;
-            this.lblTime.Location = new Point(0x1a8, 0x169);
+            this.lblTime.Location = new Point(424, 361);
             this.lblTime.Name = "lblTime";
-            this.lblTime.Size = new Size(130, 0x16);
-            this.lblTime.TabIndex = 0x30;
+            this.lblTime.Size = new Size(130, 22);
+            this.lblTime.TabIndex = 48;
             this.lblTime.Text = "00:00:00 / 00:00:00";
             this.lblTime.TextAlign = ContentAlignment.MiddleCenter;
-            this.btnStop.Font = new Font("Dotum", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0x81);
-            this.btnStop.Image = (Image) Resources.avi_stop;
-            this.btnStop.Location = new Point(0x148, 360);
+            this.btnStop.Font = new Font("Dotum", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 129);
+            this.btnStop.Image = Resources.avi_stop;
+            this.btnStop.Location = new Point(328, 360);
             this.btnStop.Name = "btnStop";
-            this.btnStop.Size = new Size(0x58, 0x18);
-            this.btnStop.TabIndex = 0x2f;
+            this.btnStop.Size = new Size(88, 24);
+            this.btnStop.TabIndex = 47;
             this.btnStop.UseVisualStyleBackColor = true;
             this.btnStop.Click += new EventHandler(this.btnStop_Click);
-            this.btnPause.Font = new Font("Dotum", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0x81);
-            this.btnPause.Image = (Image) Resources.avi_pause;
-            this.btnPause.Location = new Point(0x89, 360);
+            this.btnPause.Font = new Font("Dotum", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 129);
+            this.btnPause.Image = Resources.avi_pause;
+            this.btnPause.Location = new Point(137, 360);
             this.btnPause.Name = "btnPause";
-            this.btnPause.Size = new Size(0x3b, 0x18);
-            this.btnPause.TabIndex = 0x2e;
+            this.btnPause.Size = new Size(59, 24);
+            this.btnPause.TabIndex = 46;
             this.btnPause.UseVisualStyleBackColor = true;
             this.btnPause.Click += new EventHandler(this.btnPause_Click);
-            this.btnPlay.FlatAppearance.MouseDownBackColor = Color.FromArgb(0xff, 0xff, 0xc0);
-            this.btnPlay.FlatAppearance.MouseOverBackColor = Color.FromArgb(0xff, 0xff, 0xc0);
-            this.btnPlay.Font = new Font("Dotum", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 0x81);
-            this.btnPlay.Image = (Image) Resources.avi_play;
+            this.btnPlay.FlatAppearance.MouseDownBackColor = Color.FromArgb(255, 255, 192);
+            this.btnPlay.FlatAppearance.MouseOverBackColor = Color.FromArgb(255, 255, 192);
+            this.btnPlay.Font = new Font("Dotum", 8.25f, FontStyle.Regular, GraphicsUnit.Point, 129);
+            this.btnPlay.Image = Resources.avi_play;
             this.btnPlay.Location = new Point(14, 360);
             this.btnPlay.Name = "btnPlay";
-            this.btnPlay.Size = new Size(115, 0x18);
-            this.btnPlay.TabIndex = 0x2d;
+            this.btnPlay.Size = new Size(115, 24);
+            this.btnPlay.TabIndex = 45;
             this.btnPlay.UseVisualStyleBackColor = true;
             this.btnPlay.Click += new EventHandler(this.btnPlay_Click);
             this.pbxAvi.BackColor = Color.Black;
@@ -741,28 +740,28 @@ namespace ElmeLix.GUI
             this.pbxAvi.TabStop = false;
             this.trackNow.AutoSize = false;
             this.trackNow.CausesValidation = false;
-            this.trackNow.Location = new Point(14, 0x151);
+            this.trackNow.Location = new Point(14, 337);
             this.trackNow.Name = "trackNow";
             this.trackNow.Size = new Size(540, 20);
-            this.trackNow.TabIndex = 0x2c;
+            this.trackNow.TabIndex = 44;
             this.trackNow.TabStop = false;
             this.trackNow.TickStyle = TickStyle.None;
             this.trackNow.Scroll += new EventHandler(this.trackNow_Scroll);
-            this.tsMain.Font = new Font("Gulim", 9f, FontStyle.Regular, GraphicsUnit.Point, 0x81);
+            this.tsMain.Font = new Font("Gulim", 9f, FontStyle.Regular, GraphicsUnit.Point, 129);
             this.tsMain.GripStyle = ToolStripGripStyle.Hidden;
             this.tsMain.Items.AddRange(new ToolStripItem[] { this.toolStripLabel1, this.tslPKColNameRpt, this.txtCategory1, this.toolStripSeparator5, this.tsbDelete, this.tsbSave, this.toolStripDropDownButton1, this.toolStripDropDownButton2, this.tsbConfigAVI, this.tsbHelper, this.tsbExit });
             this.tsMain.Location = new Point(0, 0);
             this.tsMain.Name = "tsMain";
-            this.tsMain.Size = new Size(0x464, 0x19);
+            this.tsMain.Size = new Size(1124, 25);
             this.tsMain.TabIndex = 7;
             this.tsMain.Text = "toolStrip1";
-            this.toolStripLabel1.Font = new Font("Gulim", 9f, FontStyle.Bold, GraphicsUnit.Point, 0x81);
+            this.toolStripLabel1.Font = new Font("Gulim", 9f, FontStyle.Bold, GraphicsUnit.Point, 129);
             this.toolStripLabel1.ForeColor = Color.DimGray;
             this.toolStripLabel1.Name = "toolStripLabel1";
             this.toolStripLabel1.Padding = new Padding(8, 0, 0, 0);
-            this.toolStripLabel1.Size = new Size(78, 0x16);
+            this.toolStripLabel1.Size = new Size(78, 22);
             this.toolStripLabel1.Text = "보고서번호";
-            this.tslPKColNameRpt.Font = new Font("Gulim", 9f, FontStyle.Regular, GraphicsUnit.Point, 0x81);
+            this.tslPKColNameRpt.Font = new Font("Gulim", 9f, FontStyle.Regular, GraphicsUnit.Point, 129);
             this.tslPKColNameRpt.ForeColor = Color.DarkBlue;
             this.tslPKColNameRpt.Margin = new Padding(2, 1, 0, 2);
             this.tslPKColNameRpt.Name = "tslPKColNameRpt";
@@ -770,42 +769,42 @@ namespace ElmeLix.GUI
             this.txtCategory1.AutoSize = false;
             this.txtCategory1.BackColor = Color.LightYellow;
             this.txtCategory1.BorderStyle = BorderStyle.FixedSingle;
-            this.txtCategory1.Font = new Font("Gulim", 9f, FontStyle.Regular, GraphicsUnit.Point, 0x81);
+            this.txtCategory1.Font = new Font("Gulim", 9f, FontStyle.Regular, GraphicsUnit.Point, 129);
             this.txtCategory1.ForeColor = Color.Maroon;
             this.txtCategory1.Name = "txtCategory1";
-            this.txtCategory1.Size = new Size(130, 0x15);
+            this.txtCategory1.Size = new Size(130, 21);
             this.txtCategory1.TextBoxTextAlign = HorizontalAlignment.Center;
             this.toolStripSeparator5.Name = "toolStripSeparator5";
-            this.toolStripSeparator5.Size = new Size(6, 0x19);
+            this.toolStripSeparator5.Size = new Size(6, 25);
             this.tsbDelete.Font = new Font("Arial", 9f, FontStyle.Bold | FontStyle.Underline, GraphicsUnit.Point, 0);
             this.tsbDelete.ForeColor = Color.Firebrick;
-            this.tsbDelete.Image = (Image) Resources.ico_delcapture;
+            this.tsbDelete.Image = Resources.ico_delcapture;
             this.tsbDelete.ImageTransparentColor = Color.Magenta;
             this.tsbDelete.Name = "tsbDelete";
-            this.tsbDelete.Size = new Size(82, 0x16);
+            this.tsbDelete.Size = new Size(82, 22);
             this.tsbDelete.Text = "캡쳐 삭제";
             this.tsbDelete.Click += new EventHandler(this.miDelete_Click);
-            this.tsbSave.Font = new Font("Gulim", 9f, FontStyle.Bold, GraphicsUnit.Point, 0x81);
-            this.tsbSave.Image = (Image) Resources.ico_savedata;
+            this.tsbSave.Font = new Font("Gulim", 9f, FontStyle.Bold, GraphicsUnit.Point, 129);
+            this.tsbSave.Image = Resources.ico_savedata;
             this.tsbSave.ImageTransparentColor = Color.Magenta;
             this.tsbSave.Margin = new Padding(2, 1, 0, 2);
             this.tsbSave.Name = "tsbSave";
-            this.tsbSave.Size = new Size(0x4d, 0x16);
+            this.tsbSave.Size = new Size(77, 22);
             this.tsbSave.Text = "저장하기";
             this.tsbSave.Click += new EventHandler(this.tsbSave_Click);
             this.toolStripDropDownButton1.DropDownItems.AddRange(new ToolStripItem[] { this.tsbOrgBright, this.tsbIncreBright, this.tsbDecreBright });
-            this.toolStripDropDownButton1.Image = (Image) Resources.ico_increbright;
+            this.toolStripDropDownButton1.Image = Resources.ico_increbright;
             this.toolStripDropDownButton1.ImageTransparentColor = Color.Magenta;
             this.toolStripDropDownButton1.Name = "toolStripDropDownButton1";
-            this.toolStripDropDownButton1.Size = new Size(106, 0x16);
+            this.toolStripDropDownButton1.Size = new Size(106, 22);
             this.toolStripDropDownButton1.Text = "캡쳐밝기조절";
             this.toolStripDropDownButton1.ToolTipText = "캡쳐밝기조절";
             this.tsbOrgBright.Name = "tsbOrgBright";
-            this.tsbOrgBright.Size = new Size(130, 0x16);
+            this.tsbOrgBright.Size = new Size(130, 22);
             this.tsbOrgBright.Text = "밝기초기화";
             this.tsbOrgBright.Click += new EventHandler(this.tsbOrgBright_Click);
             this.tsbIncreBright.Name = "tsbIncreBright";
-            this.tsbIncreBright.Size = new Size(130, 0x16);
+            this.tsbIncreBright.Size = new Size(130, 22);
             this.tsbIncreBright.Text = "밝기증가 +";
             this.tsbIncreBright.Click += new EventHandler(this.tsbIncreBright_Click);
             this.tsbDecreBright.Name = "tsbDecreBright";
@@ -813,7 +812,7 @@ namespace ElmeLix.GUI
             this.tsbDecreBright.Text = "밝기감소 -";
             this.tsbDecreBright.Click += new EventHandler(this.tsbDecreBright_Click);
             this.toolStripDropDownButton2.DropDownItems.AddRange(new ToolStripItem[] { this.tsbOrgRate, this.tsbIncreRate, this.tsbDecreRate });
-            this.toolStripDropDownButton2.Image = (Image) Resources.ico_refresh;
+            this.toolStripDropDownButton2.Image = Resources.ico_refresh;
             this.toolStripDropDownButton2.ImageTransparentColor = Color.Magenta;
             this.toolStripDropDownButton2.Name = "toolStripDropDownButton2";
             this.toolStripDropDownButton2.Size = new Size(106, 22);
@@ -831,32 +830,32 @@ namespace ElmeLix.GUI
             this.tsbDecreRate.Text = "속도감소 -";
             this.tsbDecreRate.Click += new EventHandler(this.tsbDecreRate_Click);
             this.tsbConfigAVI.Enabled = false;
-            this.tsbConfigAVI.Image = (Image) Resources.ico_config;
+            this.tsbConfigAVI.Image = Resources.ico_config;
             this.tsbConfigAVI.ImageTransparentColor = Color.Magenta;
             this.tsbConfigAVI.Name = "tsbConfigAVI";
-            this.tsbConfigAVI.Size = new Size(97, 0x16);
+            this.tsbConfigAVI.Size = new Size(97, 22);
             this.tsbConfigAVI.Visible = false;
             this.tsbConfigAVI.Text = "영상제어설정";
             this.tsbConfigAVI.Click += new EventHandler(this.tsbConfigAVI_Click);
-            this.tsbHelper.Image = (Image) Resources.ico_help;
+            this.tsbHelper.Image = Resources.ico_help;
             this.tsbHelper.ImageTransparentColor = Color.Magenta;
             this.tsbHelper.Name = "tsbHelper";
-            this.tsbHelper.Size = new Size(61, 0x16);
+            this.tsbHelper.Size = new Size(61, 22);
             this.tsbHelper.Text = "도움말";
             this.tsbHelper.Click += new EventHandler(this.tsbHelper_Click);
-            this.tsbExit.Image = (Image) Resources.ico_exit;
+            this.tsbExit.Image = Resources.ico_exit;
             this.tsbExit.ImageTransparentColor = Color.Magenta;
             this.tsbExit.Margin = new Padding(3, 1, 0, 2);
             this.tsbExit.Name = "tsbExit";
-            this.tsbExit.Size = new Size(61, 0x16);
+            this.tsbExit.Size = new Size(61, 22);
             this.tsbExit.Text = "창닫기";
             this.tsbExit.Click += new EventHandler(this.tsbExit_Click);
             base.AutoScaleMode = AutoScaleMode.None;
             this.BackColor = SystemColors.Control;
-            this.ClientSize = new Size(0x464, 0x2e2);
+            this.ClientSize = new Size(1124, 738);
             base.ControlBox = false;
             base.Controls.Add(this.splitContainer1);
-            this.Font = new Font("Gulim", 9f, FontStyle.Regular, GraphicsUnit.Point, 0x81);
+            this.Font = new Font("Gulim", 9f, FontStyle.Regular, GraphicsUnit.Point, 129);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             base.Icon = (Icon) resources.GetObject("$this.Icon");
             base.KeyPreview = true;
@@ -911,7 +910,7 @@ namespace ElmeLix.GUI
             }
         }
 
-        private void m_dgvFalut_CellValueChanged(int nCol, int nRow)
+        private void m_dgvDefect_CellValueChanged(int nCol, int nRow)
         {
             string columnName = this.m_dgvDefect.Columns[nCol].Name;
             if ((columnName == "주행방향") || (columnName == "거리"))
@@ -935,17 +934,17 @@ namespace ElmeLix.GUI
                 row.Cells["비고"].Value = "";
                 DataTable structuralTable = XmlData.Instance.ExecuteQueryTable("구조적내부결함");
                 string filter = "이상항목='" + row.Cells["이상항목"].Value.ToString() + "' AND 등급='" + row.Cells["등급"].Value.ToString() + "'";
-                DataRow[] rowArray = structuralTable.Select(filter);
-                if (rowArray.Length > 0)
+                DataRow[] structuralRows = structuralTable.Select(filter);
+                if (structuralRows.Length > 0)
                 {
-                    row.Cells["비고"].Value = "구조적내부결함(등급점수:" + rowArray[0]["등급점수"].ToString() + ")";
+                    row.Cells["비고"].Value = "구조적내부결함(등급점수:" + structuralRows[0]["등급점수"].ToString() + ")";
                     return;
                 }
                 DataTable operationalTable = XmlData.Instance.ExecuteQueryTable("운영적내부결함");
-                DataRow[] rowArray2 = operationalTable.Select(filter);
-                if (rowArray2.Length > 0)
+                DataRow[] operationalRows = operationalTable.Select(filter);
+                if (operationalRows.Length > 0)
                 {
-                    row.Cells["비고"].Value = "운영적내부결함(등급점수:" + rowArray2[0]["등급점수"].ToString() + ")";
+                    row.Cells["비고"].Value = "운영적내부결함(등급점수:" + operationalRows[0]["등급점수"].ToString() + ")";
                 }
             }
         }
@@ -960,15 +959,15 @@ namespace ElmeLix.GUI
                 {
                     return;
                 }
-                OpenFileDialogEx dialog2 = new OpenFileDialogEx();
-                dialog2.Title = "Open Media File...";
-                dialog2.InitialDirectory = XmlData.Instance.GetConfigString("Document", "AVIPath");
-                dialog2.Filter = "Video Files (avi qt mov mpg mpeg m1v mp4)|*.avi;*.asf;*.wmv;*.wma;*.wmf;*.qt;*.mov;*.mpg;*.mpeg;*.m1v;*.mp4|All Files (*.*)|*.*";
-                if (dialog2.ShowDialog() != DialogResult.OK)
+                OpenFileDialogEx dialog = new OpenFileDialogEx();
+                dialog.Title = "Open Media File...";
+                dialog.InitialDirectory = XmlData.Instance.GetConfigString("Document", "AVIPath");
+                dialog.Filter = "Video Files (avi qt mov mpg mpeg m1v mp4)|*.avi;*.asf;*.wmv;*.wma;*.wmf;*.qt;*.mov;*.mpg;*.mpeg;*.m1v;*.mp4|All Files (*.*)|*.*";
+                if (dialog.ShowDialog() != DialogResult.OK)
                 {
                     return;
                 }
-                columnValue = dialog2.FileName;
+                columnValue = dialog.FileName;
             }
             // The time comes from the first selected row, not from nRow, so at least one row must
             // be selected.
@@ -991,10 +990,10 @@ namespace ElmeLix.GUI
                 Image image = this.pbxCap.Image;
                 // The preview shows the first selected row's stored image, or the noimage file
                 // when the cell holds no bytes. The previous image is disposed after the swap.
-                byte[] selectedString = this.m_dgvDefect.SelectedRows[0].Cells["이상그림"].Value as byte[];
-                if (selectedString != null)
+                byte[] imageBytes = this.m_dgvDefect.SelectedRows[0].Cells["이상그림"].Value as byte[];
+                if (imageBytes != null)
                 {
-                    using (Image source = Image.FromStream(new MemoryStream(selectedString)))
+                    using (Image source = Image.FromStream(new MemoryStream(imageBytes)))
                     {
                         this.pbxCap.Image = new Bitmap(source, this.pbxCap.Width, this.pbxCap.Height);
                     }
@@ -1059,13 +1058,13 @@ namespace ElmeLix.GUI
                         // releases the graph so no half-opened video remains.
                         if (MessageBox.Show("동영상 파일 정보가 바뀌었습니다. 파일을 다시 선택 해 주세요", "확인", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                         {
-                            OpenFileDialogEx ex = new OpenFileDialogEx();
-                            ex.Title = "Open Media File...";
-                            ex.InitialDirectory = XmlData.Instance.GetConfigString("Document", "AVIPath");
-                            ex.Filter = "Video Files (avi qt mov mpg mpeg m1v mp4)|*.avi;*.asf;*.wmv;*.wma;*.wmf;*.qt;*.mov;*.mpg;*.mpeg;*.m1v;*.mp4|All Files (*.*)|*.*";
-                            if (ex.ShowDialog() == DialogResult.OK)
+                            OpenFileDialogEx dialog = new OpenFileDialogEx();
+                            dialog.Title = "Open Media File...";
+                            dialog.InitialDirectory = XmlData.Instance.GetConfigString("Document", "AVIPath");
+                            dialog.Filter = "Video Files (avi qt mov mpg mpeg m1v mp4)|*.avi;*.asf;*.wmv;*.wma;*.wmf;*.qt;*.mov;*.mpg;*.mpeg;*.m1v;*.mp4|All Files (*.*)|*.*";
+                            if (dialog.ShowDialog() == DialogResult.OK)
                             {
-                                this.OpenAVI(ex.FileName, strTime);
+                                this.OpenAVI(dialog.FileName, strTime);
                             }
                             else
                             {
@@ -1092,8 +1091,8 @@ namespace ElmeLix.GUI
             catch (Exception exception)
             {
                 this.m_DShow.Final();
-                FrmException exception2 = new FrmException(exception.Message);
-                exception2.ShowDialog();
+                FrmException frmException = new FrmException(exception.Message);
+                frmException.ShowDialog();
             }
         }
 
@@ -1109,48 +1108,48 @@ namespace ElmeLix.GUI
                 // replaced together.
                 Image image = this.pbxCap.Image;
                 Bitmap bmpFromBuffer = this.m_DShow.GetBmpFromBuffer();
-                Bitmap bitmap2 = null;
+                Bitmap frame = null;
                 if (bmpFromBuffer != null)
                 {
-                    bitmap2 = new Bitmap(bmpFromBuffer, 0x280, 360);
+                    frame = new Bitmap(bmpFromBuffer, 640, 360);
                 }
                 else
                 {
-                    bitmap2 = new Bitmap(640, 360);
+                    frame = new Bitmap(640, 360);
                 }
-                this.pbxCap.Image = new Bitmap(bitmap2, this.pbxCap.Width, this.pbxCap.Height);
+                this.pbxCap.Image = new Bitmap(frame, this.pbxCap.Width, this.pbxCap.Height);
                 if (image != null)
                 {
                     image.Dispose();
                     image = null;
                 }
                 MemoryStream stream = new MemoryStream();
-                bitmap2.Save(stream, ImageFormat.Jpeg);
+                frame.Save(stream, ImageFormat.Jpeg);
                 if (bmpFromBuffer != null)
                 {
                     bmpFromBuffer.Dispose();
                     bmpFromBuffer = null;
                 }
-                if (bitmap2 != null)
+                if (frame != null)
                 {
-                    bitmap2.Dispose();
-                    bitmap2 = null;
+                    frame.Dispose();
+                    frame = null;
                 }
                 // The DataRow is found by its 이상번호 key because the grid row index need not match
                 // the table row. BeginEdit/EndEdit apply both column changes as one edit.
                 DataRow[] rowArray = ((DataView) this.m_dgvDefect.DataSource).Table.Select("이상번호='" + this.m_dgvDefect.SelectedRows[0].Cells["이상번호"].Value.ToString() + "'");
                 rowArray[0].BeginEdit();
                 rowArray[0]["이상그림"] = stream.GetBuffer();
-                long num = this.m_DShow.GetCurPos() / 10000000L;
-                int num2 = (int) (num / 3600L);
-                int num3 = (int) ((num % 3600L) / 60L);
-                int num4 = (int) (num % 60L);
+                long totalSec = this.m_DShow.GetCurPos() / 10000000L;
+                int hours = (int) (totalSec / 3600L);
+                int minutes = (int) ((totalSec % 3600L) / 60L);
+                int seconds = (int) (totalSec % 60L);
                 StringBuilder builder = new StringBuilder();
-                builder.Append(string.Format("{0, 2:00}", num2));
+                builder.Append(string.Format("{0, 2:00}", hours));
                 builder.Append(":");
-                builder.Append(string.Format("{0, 2:00}", num3));
+                builder.Append(string.Format("{0, 2:00}", minutes));
                 builder.Append(":");
-                builder.Append(string.Format("{0, 2:00}", num4));
+                builder.Append(string.Format("{0, 2:00}", seconds));
                 rowArray[0]["이상그림위치"] = builder.ToString();
                 rowArray[0].EndEdit();
             }
@@ -1245,21 +1244,21 @@ namespace ElmeLix.GUI
 
         public void ticker_Tick(object sender, EventArgs e)
         {
-            long num = this.m_DShow.GetCurPos() / 10000000L;
-            int num2 = (int) (num / 3600L);
-            int num3 = (int) ((num % 3600L) / 60L);
-            int num4 = (int) (num % 60L);
+            long totalSec = this.m_DShow.GetCurPos() / 10000000L;
+            int hours = (int) (totalSec / 3600L);
+            int minutes = (int) ((totalSec % 3600L) / 60L);
+            int seconds = (int) (totalSec % 60L);
             StringBuilder builder = new StringBuilder();
-            builder.Append(string.Format("{0, 2:00}", num2));
+            builder.Append(string.Format("{0, 2:00}", hours));
             builder.Append(":");
-            builder.Append(string.Format("{0, 2:00}", num3));
+            builder.Append(string.Format("{0, 2:00}", minutes));
             builder.Append(":");
-            builder.Append(string.Format("{0, 2:00}", num4));
+            builder.Append(string.Format("{0, 2:00}", seconds));
             builder.Append(" / ");
             builder.Append(this.m_DShow.StopTime);
             this.lblTime.Text = builder.ToString();
             // The value is in seconds, matching the Maximum set in OpenAVI.
-            this.trackNow.Value = (int) num;
+            this.trackNow.Value = (int) totalSec;
         }
 
         private void trackNow_Scroll(object sender, EventArgs e)
@@ -1329,7 +1328,7 @@ namespace ElmeLix.GUI
                     // made the only selected grid row, so LinkClicked and the image preview act on
                     // it.
                     DataRow[] rowArray = this.m_dvDefect.Table.Select("이상번호='" + this.m_PKCode + "'");
-                    string str2 = rowArray[0]["이상그림위치"].ToString();
+                    string capTime = rowArray[0]["이상그림위치"].ToString();
                     foreach (DataGridViewRow row in this.m_dgvDefect.SelectedRows)
                     {
                         row.Selected = false;
@@ -1345,7 +1344,7 @@ namespace ElmeLix.GUI
                     // stays open with no graph loaded.
                     if (File.Exists(columnValue))
                     {
-                        this.OpenAVI(columnValue, str2);
+                        this.OpenAVI(columnValue, capTime);
                     }
                 }
                 else if (File.Exists(columnValue))
