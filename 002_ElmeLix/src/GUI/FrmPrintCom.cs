@@ -1296,7 +1296,7 @@ namespace ElmeLix.GUI
             {
                 // If no paper is named exactly "A4", the loop ends without a match and the
                 // printer's default paper size stays.
-                if ( m_printerSettings.PaperSizes[i].PaperName.ToString() == "A4" )
+                if ( m_printerSettings.PaperSizes[i].PaperName == "A4" )
                 {
                     m_pageSettings.PaperSize = m_printerSettings.PaperSizes[i] ;
                     break ;
@@ -1322,8 +1322,8 @@ namespace ElmeLix.GUI
             m_ftCoverTitle = new Font("돋움체", 24f, FontStyle.Bold, GraphicsUnit.Point);
             m_ftCoverFore = new Font("돋움체", 10f, FontStyle.Regular, GraphicsUnit.Point);
             m_ftTitle = new Font("돋움체", 20f, FontStyle.Bold, GraphicsUnit.Point);
-            m_ftFore = new Font("굴림", 9f, FontStyle.Regular, GraphicsUnit.Point);
-            m_ftForeb = new Font("굴림", 9f, FontStyle.Bold, GraphicsUnit.Point);
+            m_ftFore = new Font(ResGUI.ForeFont, ResGUI.ForeFontSize, FontStyle.Regular, GraphicsUnit.Point);
+            m_ftForeb = new Font(ResGUI.ForeFont, ResGUI.ForeFontSize, FontStyle.Bold, GraphicsUnit.Point);
             m_ftFores = new Font("돋움", 8f, FontStyle.Regular, GraphicsUnit.Point);
             m_ftForesb = new Font("돋움", 8f, FontStyle.Bold, GraphicsUnit.Point);
             m_ftLogo = new Font("굴림", 9f, FontStyle.Regular, GraphicsUnit.Point);
@@ -1747,13 +1747,13 @@ namespace ElmeLix.GUI
                 m_printDoc.BeginPrint += new PrintEventHandler(printDoc_BeginPrint);
                 m_printDoc.PrintPage += new PrintPageEventHandler(printDoc_PrintPage);
 
-                PrintPreviewDialog previewDocDig = new PrintPreviewDialog();
-                previewDocDig.StartPosition = FormStartPosition.CenterScreen;
-                previewDocDig.Width = 700;
-                previewDocDig.Height = 700;
-                previewDocDig.PrintPreviewControl.Zoom = 1;
-                previewDocDig.Document = this.m_printDoc;
-                previewDocDig.ShowDialog();
+                PrintPreviewDialog previewDlg = new PrintPreviewDialog();
+                previewDlg.StartPosition = FormStartPosition.CenterScreen;
+                previewDlg.Width = 700;
+                previewDlg.Height = 700;
+                previewDlg.PrintPreviewControl.Zoom = 1;
+                previewDlg.Document = this.m_printDoc;
+                previewDlg.ShowDialog();
             }
             catch (Exception ex)
             {
@@ -2008,8 +2008,8 @@ namespace ElmeLix.GUI
                  sPosition += szG;
                  string szE = ConvertDB.ToString(m_dtRpt.Rows[m_nCurRpt]["읍면동리"]);
                  sPosition += " " + szE;
-                 string szSt = ConvertDB.ToString(m_dtRpt.Rows[m_nCurRpt]["비고"]);
-                 sPosition += " " + szSt;
+                 string szRemark = ConvertDB.ToString(m_dtRpt.Rows[m_nCurRpt]["비고"]);
+                 sPosition += " " + szRemark;
                  string sCdNo = ConvertDB.ToString(m_dtRpt.Rows[m_nCurRpt]["CD번호"]);
                  if (sCdNo.Length > 0)
                      sPosition += " " + sCdNo;
@@ -2370,7 +2370,7 @@ namespace ElmeLix.GUI
                 float nRemainHeight = e.MarginBounds.Bottom - nTop;
                 // The pipe runs from nTop + 40 to nTop + 40 + nLenY. The 80 left over is room for
                 // the top and bottom manhole covers, 40 each.
-                float nLenY = e.MarginBounds.Bottom - nTop - 80;
+                float nLenY = e.MarginBounds.Bottom - nTop - 2 * m_nPipeCoverHeight;
 
                 float nPicCellWidth = 0f, nPicCellHeight = 0f ;
                 // 우측 , 좌측, 가운데 배관
@@ -2389,7 +2389,7 @@ namespace ElmeLix.GUI
 
                 // Example: 600 of remaining height with 6 photos and a gap of 60 leaves 600 - 20 -
                 // 3 × 60 = 400 for three rows, so each cell is about 133.3 high.
-                float nPicAreaHeight = nRemainHeight - 20f - (m_nPicCntForPage / 2) * m_nPicGapHeight; // 하단 여유 20f, m_nPicGapHeight 간격조정
+                float nPicAreaHeight = nRemainHeight - m_nPicPadHeight - (m_nPicCntForPage / 2) * m_nPicGapHeight; // 하단 여유 20f, m_nPicGapHeight 간격조정
                          
                 nPicCellHeight = nPicAreaHeight / (m_nPicCntForPage / 2 );
                 // Width keeps the 352:240 photo aspect, so a cell 133.3 high is about 195.6 wide.
@@ -2397,9 +2397,9 @@ namespace ElmeLix.GUI
 
                 // Only the last page of a report can hold fewer photos. With 13 defects and 6 per
                 // page, page index 2 holds 13 - 12 = 1.
-                int nPicCnt = (int) Math.Ceiling((float)m_dtDefect.Rows.Count / m_nPicCntForPage);
+                int nPageCnt = (int) Math.Ceiling((float)m_dtDefect.Rows.Count / m_nPicCntForPage);
                 int nCurPicCnt;
-                if (m_nCurPageForRpt == nPicCnt - 1)
+                if (m_nCurPageForRpt == nPageCnt - 1)
                     nCurPicCnt = m_dtDefect.Rows.Count - m_nPicCntForPage * m_nCurPageForRpt;
                 else
                     nCurPicCnt = m_nPicCntForPage;
@@ -2431,7 +2431,7 @@ namespace ElmeLix.GUI
                 else
                     nPipeX = nLeft + ((e.MarginBounds.Width - m_nPipeWidth) / 2);
 
-                float nPipeY = nTop + 40;
+                float nPipeY = nTop + m_nPipeCoverHeight;
 
                 if (m_sDrainType == "오수")
                     m_brPipe = new TextureBrush(m_imgPipeO, new Rectangle(0, 0, m_imgPipeO.Width, m_imgPipeO.Height));
@@ -2464,8 +2464,6 @@ namespace ElmeLix.GUI
                 // down by one cell plus one gap.
                 float nPicY = nTop + m_nLine1Width / 2;
 
-                nPipeY = nTop + 40 ;
-              
                 // 이상 그림 출력
                 int nPicIndex = 0;
                 for (;;)
@@ -2474,9 +2472,9 @@ namespace ElmeLix.GUI
                     // nTop + 40 + (7.3 / 17.8) × 500, about 205 below the start. A page whose
                     // defects all share one distance puts every defect at the top of the pipe.
                     if (nDistance != 0f)
-                        nPipeY = nTop + 40 + (this.m_arFakeDist[m_nCurDefect] - nMinDist) / nDistance * nLenY;
+                        nPipeY = nTop + m_nPipeCoverHeight + (this.m_arFakeDist[m_nCurDefect] - nMinDist) / nDistance * nLenY;
                     else
-                        nPipeY = nTop + 40;
+                        nPipeY = nTop + m_nPipeCoverHeight;
                     // 순서
                     bool bPicOdd;// 홀수
                     // Even defect indices take the first slot of a row and odd ones the second.
@@ -2568,13 +2566,13 @@ namespace ElmeLix.GUI
                     if (m_nCurDefect == m_dtDefect.Rows.Count - 1)
                     {
                         if (m_sDrainType == "오수")
-                            e.Graphics.DrawImage(m_imgPipeOCoverB, new RectangleF(nPipeX, nTop + 40 + nLenY, (float)m_imgPipeOCoverB.Width, (float)m_imgPipeOCoverB.Height));
+                            e.Graphics.DrawImage(m_imgPipeOCoverB, new RectangleF(nPipeX, nTop + m_nPipeCoverHeight + nLenY, (float)m_imgPipeOCoverB.Width, (float)m_imgPipeOCoverB.Height));
                         else if (m_sDrainType == "우수")
-                            e.Graphics.DrawImage(m_imgPipeUCoverB, new RectangleF(nPipeX, nTop + 40 + nLenY, (float)m_imgPipeUCoverB.Width, (float)m_imgPipeUCoverB.Height));
+                            e.Graphics.DrawImage(m_imgPipeUCoverB, new RectangleF(nPipeX, nTop + m_nPipeCoverHeight + nLenY, (float)m_imgPipeUCoverB.Width, (float)m_imgPipeUCoverB.Height));
                         else
-                            e.Graphics.DrawImage(m_imgPipeCoverB, new RectangleF(nPipeX, nTop + 40 + nLenY, (float)m_imgPipeCoverB.Width, (float)m_imgPipeCoverB.Height));
+                            e.Graphics.DrawImage(m_imgPipeCoverB, new RectangleF(nPipeX, nTop + m_nPipeCoverHeight + nLenY, (float)m_imgPipeCoverB.Width, (float)m_imgPipeCoverB.Height));
 
-                        DrawLineAndTextAtCover(e, m_nCurRpt, nPipeX + m_nPipeWidth / 2, nTop + 40 + nLenY + 40, false);
+                        DrawLineAndTextAtCover(e, m_nCurRpt, nPipeX + m_nPipeWidth / 2, nTop + m_nPipeCoverHeight + nLenY + m_nPipeCoverHeight, false);
                     }
 
                     // The leader line ends a quarter cell above the photo's middle for the first
@@ -2607,10 +2605,8 @@ namespace ElmeLix.GUI
                         e.Graphics.DrawLine(m_penRev, nPipeX, nPipeY, nPipeX + m_nPipeWidth, nPipeY);
 
 
-                    string szText = String.Format("{0:N2}", ConvertDB.ToSingle(m_dtRpt.Rows[m_nCurRpt]["연장"])) + "m";
-
                     e.Graphics.DrawString("전체거리:", m_ftFore, Brushes.DarkBlue, new PointF(nPipeX + m_nPipeWidth / 2, nTop + nRemainHeight / 2), m_sfCenter);
-                    e.Graphics.DrawString(szText, m_ftFore, Brushes.DarkBlue, new PointF(nPipeX + m_nPipeWidth / 2, nTop + nRemainHeight / 2 + 20), m_sfCenter);
+                    e.Graphics.DrawString(szLength, m_ftFore, Brushes.DarkBlue, new PointF(nPipeX + m_nPipeWidth / 2, nTop + nRemainHeight / 2 + 20), m_sfCenter);
 
                     // A page ends at the report's last defect or when its slots are full.
                     // m_nCurDefect is left on the last defect drawn.
@@ -2685,14 +2681,14 @@ namespace ElmeLix.GUI
 
         /// <summary>
         /// Draws a manhole marker: a red dot, a short line, the distance (0.00m at the start, the
-        /// section length at the end) and the manhole number. The m_nCurRpt parameter hides the
-        /// field of the same name.
+        /// section length at the end) and the manhole number. nCurRpt is the row of m_dtRpt to
+        /// read.
         /// </summary>
-        private void DrawLineAndTextAtCover(PrintPageEventArgs e, int m_nCurRpt, float nPipeX, float nPipeY, bool bStart)
+        private void DrawLineAndTextAtCover(PrintPageEventArgs e, int nCurRpt, float nPipeX, float nPipeY, bool bStart)
         {
             if (bStart == true)
             {
-                string szText1 = "0.00m"; string szText2 = "시작맨홀: " + m_dtRpt.Rows[m_nCurRpt]["맨홀번호"].ToString();
+                string szText1 = "0.00m"; string szText2 = "시작맨홀: " + m_dtRpt.Rows[nCurRpt]["맨홀번호"].ToString();
                 float nW2 = e.Graphics.MeasureString(szText2, m_ftForeb, e.MarginBounds.Width, m_sfCenter).Width;
 
                 // The centre layout labels to the right like the left layout. The right layout
@@ -2714,8 +2710,8 @@ namespace ElmeLix.GUI
             }
             else
             {
-                string szText1 = String.Format("{0:N2}", ConvertDB.ToSingle(m_dtRpt.Rows[m_nCurRpt]["연장"])) + "m";
-                string szText2 = "끝맨홀: " + m_dtRpt.Rows[m_nCurRpt]["맨홀번호2"].ToString();
+                string szText1 = String.Format("{0:N2}", ConvertDB.ToSingle(m_dtRpt.Rows[nCurRpt]["연장"])) + "m";
+                string szText2 = "끝맨홀: " + m_dtRpt.Rows[nCurRpt]["맨홀번호2"].ToString();
                 float nW2 = e.Graphics.MeasureString(szText2, m_ftForeb, e.MarginBounds.Width, m_sfCenter).Width;
 
                 if (m_pipePos == enPipePos.PipeLeft || m_pipePos == enPipePos.PipeCenter)
@@ -2766,35 +2762,35 @@ namespace ElmeLix.GUI
                     nPipeY = e.MarginBounds.Bottom;
             }
 
-            m_nLine2Width = Math.Abs(nPipeX - nPicX) - 40;
+            m_nLine2Width = Math.Abs(nPipeX - nPicX) - m_nLine1Width;
             // Fixed offset used when the label goes left of the pipe: 40 for the bend plus 60 for
             // the label width, plus 20 more.
-            float nLine2Width = 120;
+            float nLabelOffset = 120;
 
             e.Graphics.FillEllipse(Brushes.Red, new RectangleF(nPipeX - 3, nPipeY - 3, 6, 6));
             if (m_pipePos == enPipePos.PipeLeft)
             {
-                e.Graphics.DrawLine(Pens.Sienna, nPipeX, nPipeY, nPipeX + 40, nPicY);
-                e.Graphics.DrawLine(Pens.Sienna, nPipeX + 40, nPicY, nPicX, nPicY);
+                e.Graphics.DrawLine(Pens.Sienna, nPipeX, nPipeY, nPipeX + m_nLine1Width, nPicY);
+                e.Graphics.DrawLine(Pens.Sienna, nPipeX + m_nLine1Width, nPicY, nPicX, nPicY);
                 e.Graphics.FillEllipse(Brushes.Red, new RectangleF(nPicX - 3, nPicY - 3, 6, 6));
                 if (m_dtDefect.Rows[nCurDefect]["주행방향"].ToString() == "순주행(시작->끝)")
                 {
                     // At the ends the arrow is centred on the dot. Elsewhere it sits above the dot
                     // for a forward run and below it for a reverse run.
                     if (nDist == 0 || nDist == ConvertDB.ToSingle(m_dtRpt.Rows[m_nCurRpt]["연장"]))
-                        e.Graphics.DrawImage(m_imgOrderRun, new RectangleF((float)nPipeX - m_imgOrderRun.Width / 2, (float)nPipeY - m_imgOrderRun.Height / 2, (float)m_imgOrderRun.Width, (float)m_imgOrderRun.Height));
+                        e.Graphics.DrawImage(m_imgOrderRun, new RectangleF(nPipeX - m_imgOrderRun.Width / 2, nPipeY - m_imgOrderRun.Height / 2, (float)m_imgOrderRun.Width, (float)m_imgOrderRun.Height));
                     else
-                        e.Graphics.DrawImage(m_imgOrderRun, new RectangleF((float)nPipeX - m_imgOrderRun.Width / 2, (float)nPipeY - m_imgOrderRun.Height - 4, (float)m_imgOrderRun.Width, (float)m_imgOrderRun.Height));
+                        e.Graphics.DrawImage(m_imgOrderRun, new RectangleF(nPipeX - m_imgOrderRun.Width / 2, nPipeY - m_imgOrderRun.Height - 4, (float)m_imgOrderRun.Width, (float)m_imgOrderRun.Height));
                 }
                 else
                 {
                     if (nDist == 0)
-                        e.Graphics.DrawImage(m_imgRevRun, new RectangleF((float)nPipeX - m_imgRevRun.Width / 2, (float)nPipeY - m_imgRevRun.Height / 2, (float)m_imgRevRun.Width, (float)m_imgRevRun.Height));
+                        e.Graphics.DrawImage(m_imgRevRun, new RectangleF(nPipeX - m_imgRevRun.Width / 2, nPipeY - m_imgRevRun.Height / 2, (float)m_imgRevRun.Width, (float)m_imgRevRun.Height));
                     else
-                        e.Graphics.DrawImage(m_imgRevRun, new RectangleF((float)nPipeX - m_imgRevRun.Width / 2, (float)nPipeY + 4, (float)m_imgRevRun.Width, (float)m_imgRevRun.Height));
+                        e.Graphics.DrawImage(m_imgRevRun, new RectangleF(nPipeX - m_imgRevRun.Width / 2, nPipeY + 4, (float)m_imgRevRun.Width, (float)m_imgRevRun.Height));
                 }
 
-                nPipeX += 40;
+                nPipeX += m_nLine1Width;
                 e.Graphics.DrawString(szText, m_ftForeb, Brushes.MediumBlue, new RectangleF(nPipeX, nPicY - nCellHeight, m_nLengthWidth, nCellHeight), m_sfCenter);
 
                 string szText2 = m_dtDefect.Rows[nCurDefect]["이상항목"].ToString();
@@ -2804,7 +2800,7 @@ namespace ElmeLix.GUI
                     return;
 
                 nPipeX = nPipeX + m_nLengthWidth;
-                Image imgQudrant = null ;
+                Image imgQuadrant = null ;
                 if (m_dtXML != null)
                 {
                     DataView dv = new DataView(m_dtXML);
@@ -2816,37 +2812,37 @@ namespace ElmeLix.GUI
                     byte[] btImg = dv.Count > 0 ? dv[0]["이미지"] as byte[] : null;
                     if (btImg != null)
                     {
-                        imgQudrant = Image.FromStream(new MemoryStream(btImg));
+                        imgQuadrant = Image.FromStream(new MemoryStream(btImg));
                         // The picture is centred 10 units right of the label end and aligned with
                         // the distance label.
-                        e.Graphics.DrawImage(imgQudrant, new RectangleF(nPipeX + 10 - imgQudrant.Width / 2, nPicY - nCellHeight, imgQudrant.Width, imgQudrant.Height));
-                        imgQudrant.Dispose();
+                        e.Graphics.DrawImage(imgQuadrant, new RectangleF(nPipeX + 10 - imgQuadrant.Width / 2, nPicY - nCellHeight, imgQuadrant.Width, imgQuadrant.Height));
+                        imgQuadrant.Dispose();
                     }
                 }                
             }
             else if (m_pipePos == enPipePos.PipeRight)
             {
-                e.Graphics.DrawLine(Pens.Sienna, nPipeX, nPipeY, nPipeX - 40, nPicY);
-                e.Graphics.DrawLine(Pens.Sienna, nPipeX - 40, nPicY, nPicX, nPicY);
+                e.Graphics.DrawLine(Pens.Sienna, nPipeX, nPipeY, nPipeX - m_nLine1Width, nPicY);
+                e.Graphics.DrawLine(Pens.Sienna, nPipeX - m_nLine1Width, nPicY, nPicX, nPicY);
                 e.Graphics.FillEllipse(Brushes.Red, new RectangleF(nPicX - 3, nPicY - 3, 6, 6));
                 if (m_dtDefect.Rows[nCurDefect]["주행방향"].ToString() == "순주행(시작->끝)")
                 {
                     if (nDist == 0 || nDist == ConvertDB.ToSingle(m_dtRpt.Rows[m_nCurRpt]["연장"]))
-                        e.Graphics.DrawImage(m_imgOrderRun, new RectangleF((float)nPipeX - m_imgOrderRun.Width / 2, (float)nPipeY - m_imgOrderRun.Height / 2, (float)m_imgOrderRun.Width, (float)m_imgOrderRun.Height));
+                        e.Graphics.DrawImage(m_imgOrderRun, new RectangleF(nPipeX - m_imgOrderRun.Width / 2, nPipeY - m_imgOrderRun.Height / 2, (float)m_imgOrderRun.Width, (float)m_imgOrderRun.Height));
                     else
-                        e.Graphics.DrawImage(m_imgOrderRun, new RectangleF((float)nPipeX - m_imgOrderRun.Width / 2, (float)nPipeY - m_imgOrderRun.Height - 4, (float)m_imgOrderRun.Width, (float)m_imgOrderRun.Height));
+                        e.Graphics.DrawImage(m_imgOrderRun, new RectangleF(nPipeX - m_imgOrderRun.Width / 2, nPipeY - m_imgOrderRun.Height - 4, (float)m_imgOrderRun.Width, (float)m_imgOrderRun.Height));
                 }
                 else
                 {
                     if (nDist == 0)
-                        e.Graphics.DrawImage(m_imgRevRun, new RectangleF((float)nPipeX - m_imgRevRun.Width / 2, (float)nPipeY - m_imgRevRun.Height / 2, (float)m_imgRevRun.Width, (float)m_imgRevRun.Height));
+                        e.Graphics.DrawImage(m_imgRevRun, new RectangleF(nPipeX - m_imgRevRun.Width / 2, nPipeY - m_imgRevRun.Height / 2, (float)m_imgRevRun.Width, (float)m_imgRevRun.Height));
                     else
-                        e.Graphics.DrawImage(m_imgRevRun, new RectangleF((float)nPipeX - m_imgRevRun.Width / 2, (float)nPipeY + 4, (float)m_imgRevRun.Width, (float)m_imgRevRun.Height));
+                        e.Graphics.DrawImage(m_imgRevRun, new RectangleF(nPipeX - m_imgRevRun.Width / 2, nPipeY + 4, (float)m_imgRevRun.Width, (float)m_imgRevRun.Height));
                 }
 
                 // With the pipe on the right, the label moves left of the bend by the fixed
                 // offset.
-                nPipeX -= nLine2Width;
+                nPipeX -= nLabelOffset;
                 e.Graphics.DrawString(szText, m_ftForeb, Brushes.MediumBlue, new RectangleF(nPipeX, nPicY - nCellHeight, m_nLengthWidth, nCellHeight), m_sfCenter);
 
                 string szText2 = m_dtDefect.Rows[nCurDefect]["이상항목"].ToString();
@@ -2854,7 +2850,7 @@ namespace ElmeLix.GUI
                     return;
 
                 nPipeX = nPipeX + m_nLengthWidth;
-                Image imgQudrant = null;
+                Image imgQuadrant = null;
                 if (m_dtXML != null)
                 {
                     DataView dv = new DataView(m_dtXML);
@@ -2864,9 +2860,9 @@ namespace ElmeLix.GUI
                     byte[] btImg = dv.Count > 0 ? dv[0]["이미지"] as byte[] : null;
                     if (btImg != null)
                     {
-                        imgQudrant = Image.FromStream(new MemoryStream(btImg));
-                        e.Graphics.DrawImage(imgQudrant, new RectangleF(nPipeX + 10 - imgQudrant.Width / 2, nPicY - nCellHeight, imgQudrant.Width, imgQudrant.Height));
-                        imgQudrant.Dispose();
+                        imgQuadrant = Image.FromStream(new MemoryStream(btImg));
+                        e.Graphics.DrawImage(imgQuadrant, new RectangleF(nPipeX + 10 - imgQuadrant.Width / 2, nPicY - nCellHeight, imgQuadrant.Width, imgQuadrant.Height));
+                        imgQuadrant.Dispose();
                     }
                 }                
             }
@@ -2876,25 +2872,25 @@ namespace ElmeLix.GUI
                 // the right, so the leader goes left for the first slot and right for the second.
                 if (bPicOdd == false)
                 {
-                    e.Graphics.DrawLine(Pens.Sienna, nPipeX, nPipeY, nPipeX + 40, nPicY);
-                    e.Graphics.DrawLine(Pens.Sienna, nPipeX + 40, nPicY, nPicX, nPicY);
+                    e.Graphics.DrawLine(Pens.Sienna, nPipeX, nPipeY, nPipeX + m_nLine1Width, nPicY);
+                    e.Graphics.DrawLine(Pens.Sienna, nPipeX + m_nLine1Width, nPicY, nPicX, nPicY);
                     e.Graphics.FillEllipse(Brushes.Red, new RectangleF(nPicX - 3, nPicY - 3, 6, 6));
                     if (m_dtDefect.Rows[nCurDefect]["주행방향"].ToString() == "순주행(시작->끝)")
                     {
                         if (nDist == 0 || nDist == ConvertDB.ToSingle(m_dtRpt.Rows[m_nCurRpt]["연장"]))
-                            e.Graphics.DrawImage(m_imgOrderRun, new RectangleF((float)nPipeX - m_imgOrderRun.Width / 2, (float)nPipeY - m_imgOrderRun.Height / 2, (float)m_imgOrderRun.Width, (float)m_imgOrderRun.Height));
+                            e.Graphics.DrawImage(m_imgOrderRun, new RectangleF(nPipeX - m_imgOrderRun.Width / 2, nPipeY - m_imgOrderRun.Height / 2, (float)m_imgOrderRun.Width, (float)m_imgOrderRun.Height));
                         else
-                            e.Graphics.DrawImage(m_imgOrderRun, new RectangleF((float)nPipeX - m_imgOrderRun.Width / 2, (float)nPipeY - m_imgOrderRun.Height - 4, (float)m_imgOrderRun.Width, (float)m_imgOrderRun.Height));
+                            e.Graphics.DrawImage(m_imgOrderRun, new RectangleF(nPipeX - m_imgOrderRun.Width / 2, nPipeY - m_imgOrderRun.Height - 4, (float)m_imgOrderRun.Width, (float)m_imgOrderRun.Height));
                     }
                     else
                     {
                         if (nDist == 0)
-                            e.Graphics.DrawImage(m_imgRevRun, new RectangleF((float)nPipeX - m_imgRevRun.Width / 2, (float)nPipeY - m_imgRevRun.Height / 2, (float)m_imgRevRun.Width, (float)m_imgRevRun.Height));
+                            e.Graphics.DrawImage(m_imgRevRun, new RectangleF(nPipeX - m_imgRevRun.Width / 2, nPipeY - m_imgRevRun.Height / 2, (float)m_imgRevRun.Width, (float)m_imgRevRun.Height));
                         else
-                            e.Graphics.DrawImage(m_imgRevRun, new RectangleF((float)nPipeX - m_imgRevRun.Width / 2, (float)nPipeY + 4, (float)m_imgRevRun.Width, (float)m_imgRevRun.Height));
+                            e.Graphics.DrawImage(m_imgRevRun, new RectangleF(nPipeX - m_imgRevRun.Width / 2, nPipeY + 4, (float)m_imgRevRun.Width, (float)m_imgRevRun.Height));
                     }
 
-                    nPipeX += 40;
+                    nPipeX += m_nLine1Width;
                     e.Graphics.DrawString(szText, m_ftForeb, Brushes.MediumBlue, new RectangleF(nPipeX, nPicY - nCellHeight, m_nLengthWidth, nCellHeight), m_sfCenter);
 
                     string szText2 = m_dtDefect.Rows[nCurDefect]["이상항목"].ToString();
@@ -2902,7 +2898,7 @@ namespace ElmeLix.GUI
                         return;
 
                     nPipeX = nPipeX + m_nLengthWidth;
-                    Image imgQudrant = null;
+                    Image imgQuadrant = null;
                     if (m_dtXML != null)
                     {
                         DataView dv = new DataView(m_dtXML);
@@ -2912,33 +2908,33 @@ namespace ElmeLix.GUI
                         byte[] btImg = dv.Count > 0 ? dv[0]["이미지"] as byte[] : null;
                         if (btImg != null)
                         {
-                            imgQudrant = Image.FromStream(new MemoryStream(btImg));
-                            e.Graphics.DrawImage(imgQudrant, new RectangleF(nPipeX + 10 - imgQudrant.Width / 2, nPicY - nCellHeight, imgQudrant.Width, imgQudrant.Height));
-                            imgQudrant.Dispose();
+                            imgQuadrant = Image.FromStream(new MemoryStream(btImg));
+                            e.Graphics.DrawImage(imgQuadrant, new RectangleF(nPipeX + 10 - imgQuadrant.Width / 2, nPicY - nCellHeight, imgQuadrant.Width, imgQuadrant.Height));
+                            imgQuadrant.Dispose();
                         }
                     }                    
                 }
                 else
                 {
-                    e.Graphics.DrawLine(Pens.Sienna, nPipeX, nPipeY, nPipeX - 40, nPicY);
-                    e.Graphics.DrawLine(Pens.Sienna, nPipeX - 40, nPicY, nPicX, nPicY);
+                    e.Graphics.DrawLine(Pens.Sienna, nPipeX, nPipeY, nPipeX - m_nLine1Width, nPicY);
+                    e.Graphics.DrawLine(Pens.Sienna, nPipeX - m_nLine1Width, nPicY, nPicX, nPicY);
                     e.Graphics.FillEllipse(Brushes.Red, new RectangleF(nPicX - 3, nPicY - 3, 6, 6));
                     if (m_dtDefect.Rows[nCurDefect]["주행방향"].ToString() == "순주행(시작->끝)")
                     {
                         if (nDist == 0 || nDist == ConvertDB.ToSingle(m_dtRpt.Rows[m_nCurRpt]["연장"]))
-                            e.Graphics.DrawImage(m_imgOrderRun, new RectangleF((float)nPipeX - m_imgOrderRun.Width / 2, (float)nPipeY - m_imgOrderRun.Height / 2, (float)m_imgOrderRun.Width, (float)m_imgOrderRun.Height));
+                            e.Graphics.DrawImage(m_imgOrderRun, new RectangleF(nPipeX - m_imgOrderRun.Width / 2, nPipeY - m_imgOrderRun.Height / 2, (float)m_imgOrderRun.Width, (float)m_imgOrderRun.Height));
                         else
-                            e.Graphics.DrawImage(m_imgOrderRun, new RectangleF((float)nPipeX - m_imgOrderRun.Width / 2, (float)nPipeY - m_imgOrderRun.Height - 4, (float)m_imgOrderRun.Width, (float)m_imgOrderRun.Height));
+                            e.Graphics.DrawImage(m_imgOrderRun, new RectangleF(nPipeX - m_imgOrderRun.Width / 2, nPipeY - m_imgOrderRun.Height - 4, (float)m_imgOrderRun.Width, (float)m_imgOrderRun.Height));
                     }
                     else
                     {
                         if (nDist == 0)
-                            e.Graphics.DrawImage(m_imgRevRun, new RectangleF((float)nPipeX - m_imgRevRun.Width / 2, (float)nPipeY - m_imgRevRun.Height / 2, (float)m_imgRevRun.Width, (float)m_imgRevRun.Height));
+                            e.Graphics.DrawImage(m_imgRevRun, new RectangleF(nPipeX - m_imgRevRun.Width / 2, nPipeY - m_imgRevRun.Height / 2, (float)m_imgRevRun.Width, (float)m_imgRevRun.Height));
                         else
-                            e.Graphics.DrawImage(m_imgRevRun, new RectangleF((float)nPipeX - m_imgRevRun.Width / 2, (float)nPipeY + 4, (float)m_imgRevRun.Width, (float)m_imgRevRun.Height));
+                            e.Graphics.DrawImage(m_imgRevRun, new RectangleF(nPipeX - m_imgRevRun.Width / 2, nPipeY + 4, (float)m_imgRevRun.Width, (float)m_imgRevRun.Height));
                     }
 
-                    nPipeX -= nLine2Width;
+                    nPipeX -= nLabelOffset;
                     e.Graphics.DrawString(szText, m_ftForeb, Brushes.MediumBlue, new RectangleF(nPipeX, nPicY - nCellHeight, m_nLengthWidth, nCellHeight), m_sfCenter);
 
                     string szText2 = m_dtDefect.Rows[nCurDefect]["이상항목"].ToString();
@@ -2946,7 +2942,7 @@ namespace ElmeLix.GUI
                         return;
 
                     nPipeX = nPipeX + m_nLengthWidth;
-                    Image imgQudrant = null;
+                    Image imgQuadrant = null;
                     if (m_dtXML != null)
                     {
                         DataView dv = new DataView(m_dtXML);
@@ -2956,9 +2952,9 @@ namespace ElmeLix.GUI
                         byte[] btImg = dv.Count > 0 ? dv[0]["이미지"] as byte[] : null;
                         if (btImg != null)
                         {
-                            imgQudrant = Image.FromStream(new MemoryStream(btImg));
-                            e.Graphics.DrawImage(imgQudrant, new RectangleF(nPipeX + 10 - imgQudrant.Width / 2, nPicY - nCellHeight, imgQudrant.Width, imgQudrant.Height));
-                            imgQudrant.Dispose();
+                            imgQuadrant = Image.FromStream(new MemoryStream(btImg));
+                            e.Graphics.DrawImage(imgQuadrant, new RectangleF(nPipeX + 10 - imgQuadrant.Width / 2, nPicY - nCellHeight, imgQuadrant.Width, imgQuadrant.Height));
+                            imgQuadrant.Dispose();
                         }
                     }                    
                 }
@@ -3003,7 +2999,7 @@ namespace ElmeLix.GUI
             float nGap = e.MarginBounds.Height / 10;
             float nHeight = e.Graphics.MeasureString(m_sCoverTitle, m_ftCoverTitle, e.MarginBounds.Width, m_sfCenter).Height;
             float nWidth = e.Graphics.MeasureString(m_sCoverTitle, m_ftCoverTitle, e.MarginBounds.Width, m_sfCenter).Width;
-            e.Graphics.DrawString(m_sCoverTitle, m_ftCoverTitle, Brushes.Black, e.MarginBounds.Left + (e.MarginBounds.Width - nWidth) / 2, (float)(nGap * 2));
+            e.Graphics.DrawString(m_sCoverTitle, m_ftCoverTitle, Brushes.Black, e.MarginBounds.Left + (e.MarginBounds.Width - nWidth) / 2, nGap * 2);
 
             // Print Cover Info
             DataTable dt = (DataTable)this.cboBiz.DataSource;
@@ -3165,8 +3161,8 @@ namespace ElmeLix.GUI
         /// </summary>
         public static void GetDefectGrade(DataRow drRpt, DataTable _dtDefect, out string sMaxGrade, out string sAvgGrade,out string sMaxGrade2, out string sAvgGrade2)
         {
-            DataTable _dtDeficiencyInner = XmlData.Instance.ExecuteQueryTable("구조적내부결함");
-            DataTable _dtDeficiencyInner2 = XmlData.Instance.ExecuteQueryTable("운영적내부결함");
+            DataTable dtStructuralGrades = XmlData.Instance.ExecuteQueryTable("구조적내부결함");
+            DataTable dtOperationalGrades = XmlData.Instance.ExecuteQueryTable("운영적내부결함");
             DataRow[] drGrade = null;
             DataRow[] drGrade2 = null;
 
@@ -3176,7 +3172,7 @@ namespace ElmeLix.GUI
             sAvgGrade2 = "";
 
             #region 구조적 (1)
-            double fDist = 0;
+            double fScore = 0;
             int nIntDist = 0;
             // The start value matches no floored distance, so the first scored row always begins a
             // new meter group.
@@ -3191,12 +3187,12 @@ namespace ElmeLix.GUI
             foreach (DataRow dr in _dtDefect.Rows)
             {
 
-                drGrade = _dtDeficiencyInner.Select("이상항목='" + dr["이상항목"].ToString() + "' AND 등급='" + dr["등급"].ToString() + "'");
+                drGrade = dtStructuralGrades.Select("이상항목='" + dr["이상항목"].ToString() + "' AND 등급='" + dr["등급"].ToString() + "'");
                 // A defect with no row in the table adds nothing to either the sums or the count.
                 if (drGrade.Length < 1)
                     continue;
 
-                fDist = ConvertDB.ToDouble(drGrade[0]["등급점수"]);
+                fScore = ConvertDB.ToDouble(drGrade[0]["등급점수"]);
                 // Groups by whole meter. Rows at 2.3 and 2.8 share meter 2, but only if they are
                 // next to each other in the row order, which is why the caller sorts by distance.
                 nIntDist = ConvertDB.ToInt32(Math.Floor(ConvertDB.ToDouble(dr["거리"])));
@@ -3205,18 +3201,18 @@ namespace ElmeLix.GUI
                 // the max is 15.
                 if (nIntDist == nIntPrevDist)
                 {
-                    fCurSum += fDist;
+                    fCurSum += fScore;
                 }
                 else
                 {
-                    fCurSum = fDist;
+                    fCurSum = fScore;
                     nIntPrevDist = nIntDist;
                 }
 
                 if (fCurSum > fMaxSum)
                     fMaxSum = fCurSum;
 
-                fSum += fDist;
+                fSum += fScore;
                 nCnt++;
             }
 
@@ -3262,7 +3258,7 @@ namespace ElmeLix.GUI
 
             // The same steps repeat for the operational table, with its own bands for the max and
             // the average.
-            fDist = 0;
+            fScore = 0;
             nIntDist = 0;
             nIntPrevDist = -1000;
             fCurSum = 0;
@@ -3274,27 +3270,27 @@ namespace ElmeLix.GUI
             foreach (DataRow dr in _dtDefect.Rows)
             {
 
-                drGrade2 = _dtDeficiencyInner2.Select("이상항목='" + dr["이상항목"].ToString() + "' AND 등급='" + dr["등급"].ToString() + "'");
+                drGrade2 = dtOperationalGrades.Select("이상항목='" + dr["이상항목"].ToString() + "' AND 등급='" + dr["등급"].ToString() + "'");
                 if (drGrade2.Length < 1)
                     continue;
 
-                fDist = ConvertDB.ToDouble(drGrade2[0]["등급점수"]);
+                fScore = ConvertDB.ToDouble(drGrade2[0]["등급점수"]);
                 nIntDist = ConvertDB.ToInt32(Math.Floor(ConvertDB.ToDouble(dr["거리"])));
 
                 if (nIntDist == nIntPrevDist)
                 {
-                    fCurSum += fDist;
+                    fCurSum += fScore;
                 }
                 else
                 {
-                    fCurSum = fDist;
+                    fCurSum = fScore;
                     nIntPrevDist = nIntDist;
                 }
 
                 if (fCurSum > fMaxSum)
                     fMaxSum = fCurSum;
 
-                fSum += fDist;
+                fSum += fScore;
                 nCnt++;
             }
 
