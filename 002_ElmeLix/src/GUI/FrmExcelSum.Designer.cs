@@ -402,7 +402,7 @@ namespace ElmeLix.GUI
             this.Name = "FrmExcelSum";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "하수관거 조사 집계표 - 엑셀 출력";
-            this.Load += new System.EventHandler(this.FrmExcelExamSum_Load);
+            this.Load += new System.EventHandler(this.FrmExcelSum_Load);
             this.groupBox2.ResumeLayout(false);
             this.groupBox2.PerformLayout();
             this.toolStrip1.ResumeLayout(false);

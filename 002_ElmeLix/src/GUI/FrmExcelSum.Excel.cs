@@ -137,7 +137,7 @@ namespace ElmeLix.GUI
                 {
                     nCurCol = 12 + (i + 1) * m_arLevel.Length;
                     ws.Cells[nCurRow, nCurCol, nCurRow, nCurCol + m_arLevel.Length - 1].Merge = true;
-                    SetCount(ws, nCurRow, nCurCol, (i < 0) ? m_arSumOfDefect2 : m_arSumOfDefect[i]);
+                    SetCount(ws, nCurRow, nCurCol, (i < 0) ? m_nSumOfDefect2 : m_arSumOfDefect[i]);
                 }
 
                 //-- 서식

@@ -50,7 +50,7 @@ namespace ElmeLix.GUI
         int[,] m_arSumOfDefectLevel;
         int[] m_arSumOfDefectLevel2;
         int[] m_arSumOfDefect;
-        int m_arSumOfDefect2;
+        int m_nSumOfDefect2;
 
         FrmPrgExcel m_frmPrgExcel = null;
 
@@ -63,7 +63,7 @@ namespace ElmeLix.GUI
             InitializeComponent();
         }
 
-        private void FrmExcelExamSum_Load(object sender, EventArgs e)
+        private void FrmExcelSum_Load(object sender, EventArgs e)
         {
             InitCboBiz();
             InitControls();
@@ -89,31 +89,31 @@ namespace ElmeLix.GUI
                 this.BindCboRpt(m_dtBiz.Rows[cboBiz.SelectedIndex]["사업코드"].ToString());
             }
 
-            DataTable dt1 = XmlData.Instance.ExecuteQueryTable("구조적내부결함");
-            DataTable dt2 = XmlData.Instance.ExecuteQueryTable("운영적내부결함");
-            DataTable dt3 = XmlData.Instance.ExecuteQueryTable("하수관거결함상태");
-            DataTable dt4 = XmlData.Instance.ExecuteQueryTable("구조적및운영적결함");
+            DataTable dtStructural = XmlData.Instance.ExecuteQueryTable("구조적내부결함");
+            DataTable dtOperational = XmlData.Instance.ExecuteQueryTable("운영적내부결함");
+            DataTable dtPipeState = XmlData.Instance.ExecuteQueryTable("하수관거결함상태");
+            DataTable dtStructOper = XmlData.Instance.ExecuteQueryTable("구조적및운영적결함");
 
             //중복데이터 제거
-            dt1 = SelectDistinct(dt1, "이상항목");
-            dt2 = SelectDistinct(dt2, "이상항목");
-            dt3 = SelectDistinct(dt3, "이상항목");
-            dt4 = SelectDistinct(dt4, "이상항목");
+            dtStructural = SelectDistinct(dtStructural, "이상항목");
+            dtOperational = SelectDistinct(dtOperational, "이상항목");
+            dtPipeState = SelectDistinct(dtPipeState, "이상항목");
+            dtStructOper = SelectDistinct(dtStructOper, "이상항목");
 
-            foreach (DataRow dr in dt1.Rows)
+            foreach (DataRow dr in dtStructural.Rows)
             {
                 // Items start checked, matching the "모두 선택" boxes, which also start checked.
                 chkLbxDefect.Items.Add(dr[0], CheckState.Checked );
             }
-            foreach (DataRow dr in dt2.Rows)
+            foreach (DataRow dr in dtOperational.Rows)
             {
                 chkLbxDefect2.Items.Add(dr[0], CheckState.Checked);
             }
-            foreach (DataRow dr in dt3.Rows)
+            foreach (DataRow dr in dtPipeState.Rows)
             {
                 chkLbxDefect3.Items.Add(dr[0], CheckState.Checked);
             }
-            foreach (DataRow dr in dt4.Rows)
+            foreach (DataRow dr in dtStructOper.Rows)
             {
                 chkLbxDefect4.Items.Add(dr[0], CheckState.Checked);
             }
@@ -189,7 +189,7 @@ namespace ElmeLix.GUI
             m_nTotalRowCnt = 13 + m_nRptCnt;
             // m_frmPrgExcel is non-null here only because btnPrintPage_Click creates it before
             // calling this method.
-            m_frmPrgExcel.UpdatePrg("데이터값 수집중..", 10);
+            m_frmPrgExcel.UpdatePrg(Common.ResStrTxt.PrgMsgExcel1, 10);
 
             // Must run last, because it reads m_arDefectName, m_nCurRpt and m_nRptEnd as set
             // above.
@@ -284,7 +284,7 @@ namespace ElmeLix.GUI
                 if (m_frmPrgExcel != null) return;
 
                 m_frmPrgExcel = new FrmPrgExcel();
-                m_frmPrgExcel.InitControls(FrmPrgExcel.enPrgStyle.Blocks, "초기화중..", 100);
+                m_frmPrgExcel.InitControls(FrmPrgExcel.enPrgStyle.Blocks, Common.ResStrTxt.PrgMsgExcel0, 100);
                 m_frmPrgExcel.Show();
 
                 InitPrintGVals();
@@ -329,7 +329,7 @@ namespace ElmeLix.GUI
             m_arSumOfDefectLevel = new int[m_arDefectName.Count, m_arLevel.Length];
             m_arSumOfDefectLevel2 = new int[m_arLevel.Length];
             m_arSumOfDefect = new int[m_arDefectName.Count];
-            m_arSumOfDefect2 = 0;
+            m_nSumOfDefect2 = 0;
 
 
             try
@@ -371,7 +371,7 @@ namespace ElmeLix.GUI
                             m_arSumOfDefectLevel2[levelIdx] += nCnt;
 
                             m_arSumOfDefect[nameIdx] += nCnt;
-                            m_arSumOfDefect2 += nCnt;
+                            m_nSumOfDefect2 += nCnt;
                         }
                     }
                 }

@@ -1357,7 +1357,7 @@ namespace ElmeLix.GUI
             this.Name = "FrmPrintSum";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "하수관거 조사 집계표";
-            this.Load += new System.EventHandler(this.FrmRpExamSum_Load);
+            this.Load += new System.EventHandler(this.FrmPrintSum_Load);
             this.groupBox3.ResumeLayout(false);
             this.groupBox3.PerformLayout();
             this.toolStrip1.ResumeLayout(false);

@@ -89,7 +89,7 @@ namespace ElmeLix.GUI
         /// <summary>
         /// Grand total of all counts in the range.
         /// </summary>
-        private int m_arSumOfDefect2;
+        private int m_nSumOfDefect2;
 
         private string m_strTitle = "하수관거 조사 집계표";
         private string m_strBizName, m_strRptRange, m_strSearchCondition;
@@ -106,7 +106,7 @@ namespace ElmeLix.GUI
         {
             InitializeComponent();
         }
-        private void FrmRpExamSum_Load(object sender, EventArgs e)
+        private void FrmPrintSum_Load(object sender, EventArgs e)
         {
             // Order matters. InitControls sets cboPageStyle, which writes into m_pageSettings. It
             // also reads the fonts from InitControlVals and the table from InitCboBiz.
@@ -126,7 +126,7 @@ namespace ElmeLix.GUI
             {
                 // Takes the first paper named "A4". If none matches, the printer's default paper
                 // size stays.
-                if (m_printerSettings.PaperSizes[i].PaperName.ToString() == "A4")
+                if (m_printerSettings.PaperSizes[i].PaperName == "A4")
                 {
                     m_pageSettings.PaperSize = m_printerSettings.PaperSizes[i];
                     break;
@@ -149,7 +149,7 @@ namespace ElmeLix.GUI
         private void InitControlVals()
         {
             m_ftTitle = new Font("돋움체", 21, System.Drawing.FontStyle.Bold, GraphicsUnit.Point);
-            m_ftFore = new Font("굴림", 9, System.Drawing.FontStyle.Regular, GraphicsUnit.Point);
+            m_ftFore = new Font(ResGUI.ForeFont, ResGUI.ForeFontSize, System.Drawing.FontStyle.Regular, GraphicsUnit.Point);
             m_ftSmall = new Font("arial", 8, System.Drawing.FontStyle.Regular, GraphicsUnit.Point);
             m_ftLogo = new Font("굴림", 9, System.Drawing.FontStyle.Regular, GraphicsUnit.Point);
 
@@ -256,7 +256,7 @@ namespace ElmeLix.GUI
             // Chapter 0 fits 10 defects beside its 합계 column and later chapters fit 11, so the
             // count is taken over one more column in chapters of 11. For example, 18 checked
             // defects give ceil(19 / 11) = 2 chapters, and 11 give ceil(12 / 11) = 2.
-            m_nChapterCnt = (int)Math.Ceiling((float)(m_arDefectName.Count + 1) / (float)m_nColCntForPage);
+            m_nChapterCnt = (int)Math.Ceiling((float)(m_arDefectName.Count + 1) / m_nColCntForPage);
 
             // Relies on the cboBiz index matching the m_dtBiz row index.
             m_strBizName = m_dtBiz.Rows[cboBiz.SelectedIndex]["사업명"].ToString();
@@ -458,13 +458,6 @@ namespace ElmeLix.GUI
                 {
                     m_printDoc.DefaultPageSettings = m_pageSettings;
                 }
-
-                PrintPreviewDialog preview = new PrintPreviewDialog();
-                preview.StartPosition = FormStartPosition.CenterScreen;
-                preview.Width = 700;
-                preview.Height = 700;
-                preview.PrintPreviewControl.Zoom = 1;
-                preview.Document = m_printDoc;
 
                 m_printDoc.BeginPrint += new PrintEventHandler(printDoc_BeginPrint);
                 m_printDoc.PrintPage += new PrintPageEventHandler(printDoc_PrintPage);
@@ -687,25 +680,25 @@ namespace ElmeLix.GUI
                 nTop += nCellHeight;
 
                 nLeft = e.MarginBounds.Left;
-                string str1 = String.Format("{0:N2}", m_nTotalDistSum) + "m";
-                string str2 = String.Format("{0:N2}", m_nRunDistSum) + "m";
-                string str3 = String.Format("{0:N2}", m_nTotalDistSum - m_nRunDistSum) + "m";
+                string strTotalDist = String.Format("{0:N2}", m_nTotalDistSum) + "m";
+                string strRunDist = String.Format("{0:N2}", m_nRunDistSum) + "m";
+                string strNotRunDist = String.Format("{0:N2}", m_nTotalDistSum - m_nRunDistSum) + "m";
 
                 e.Graphics.DrawString("연장거리   합계:", m_ftFore, m_brFore, new RectangleF(nLeft, nTop, nUnit * 6f, nCellHeight + 4), m_sfLeft);
                 nLeft += nUnit * 6f;
-                e.Graphics.DrawString(str1, m_ftFore, m_brFore, new RectangleF(nLeft, nTop, nUnit * 22f, nCellHeight + 4), m_sfLeft);
+                e.Graphics.DrawString(strTotalDist, m_ftFore, m_brFore, new RectangleF(nLeft, nTop, nUnit * 22f, nCellHeight + 4), m_sfLeft);
                 nTop += nCellHeight;
 
                 nLeft = e.MarginBounds.Left;
                 e.Graphics.DrawString("주행거리   합계:", m_ftFore, m_brFore, new RectangleF(nLeft, nTop, nUnit * 6f, nCellHeight + 4), m_sfLeft);
                 nLeft += nUnit * 6f;
-                e.Graphics.DrawString(str2, m_ftFore, m_brFore, new RectangleF(nLeft, nTop, nUnit * 22f, nCellHeight + 4), m_sfLeft);
+                e.Graphics.DrawString(strRunDist, m_ftFore, m_brFore, new RectangleF(nLeft, nTop, nUnit * 22f, nCellHeight + 4), m_sfLeft);
                 nTop += nCellHeight;
 
                 nLeft = e.MarginBounds.Left;
                 e.Graphics.DrawString("미주행거리합계:", m_ftFore, m_brFore, new RectangleF(nLeft, nTop, nUnit * 6f, nCellHeight + 4), m_sfLeft);
                 nLeft += nUnit * 6f;
-                e.Graphics.DrawString(str3, m_ftFore, m_brFore, new RectangleF(nLeft, nTop, nUnit * 22f, nCellHeight + 4), m_sfLeft);
+                e.Graphics.DrawString(strNotRunDist, m_ftFore, m_brFore, new RectangleF(nLeft, nTop, nUnit * 22f, nCellHeight + 4), m_sfLeft);
 
                 // Steps back up two rows so the 67.5-high defect-name cells (3 × 22.5) start level
                 // with the 연장거리 line and span all three distance lines.
@@ -898,7 +891,7 @@ namespace ElmeLix.GUI
                     {
                         e.Graphics.FillRectangle(m_brCellDark, new RectangleF(nLeft, nTop, nUnit * 3f, nCellHeight2));
                         e.Graphics.DrawRectangle(Pens.Black, nLeft, nTop, nUnit * 3f, nCellHeight2);
-                        e.Graphics.DrawString(m_arSumOfDefect2 == 0 ? "" : m_arSumOfDefect2.ToString(), m_ftSmall, m_brFore,
+                        e.Graphics.DrawString(m_nSumOfDefect2 == 0 ? "" : m_nSumOfDefect2.ToString(), m_ftSmall, m_brFore,
                             new RectangleF(nLeft, nTop, nUnit * 3f, nCellHeight3 + 4), m_sfNumeric);
                         nLeft += nUnit * 3f;
                     }
@@ -1004,7 +997,7 @@ namespace ElmeLix.GUI
             m_arSumOfDefectLevel = new int[m_arDefectName.Count, m_arLevel.Length];
             m_arSumOfDefectLevel2 = new int[m_arLevel.Length];
             m_arSumOfDefect = new int[m_arDefectName.Count];
-            m_arSumOfDefect2 = 0;
+            m_nSumOfDefect2 = 0;
             OleDbCommand cmd;
             int nRows = 0;
 
@@ -1043,7 +1036,7 @@ namespace ElmeLix.GUI
                             m_arSumOfDefectLevel[i, j] += nRows;
                             m_arSumOfDefectLevel2[j] += nRows;
                             m_arSumOfDefect[i] += nRows;
-                            m_arSumOfDefect2 += nRows;
+                            m_nSumOfDefect2 += nRows;
                         }
                     }
                 }
