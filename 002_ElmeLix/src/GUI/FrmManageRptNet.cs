@@ -174,12 +174,12 @@ namespace ElmeLix.GUI
             try
             {
                 // connect
-                curOConn = new OleDbConnection(curConn.ToString());
+                curOConn = new OleDbConnection(curConn);
                 // outMConn1 carries the transaction and every insert. outMConn2 runs the existence
                 // counts outside it, so those counts see only rows already committed on the
                 // server, not rows this run has inserted.
-                outMConn1 = new MySqlConnection(outConn.ToString());
-                outMConn2 = new MySqlConnection(outConn.ToString());
+                outMConn1 = new MySqlConnection(outConn);
+                outMConn2 = new MySqlConnection(outConn);
                 curOConn.Open();
                 outMConn1.Open();
                 outMConn2.Open();
@@ -351,14 +351,14 @@ namespace ElmeLix.GUI
             try
             {
                 // connect
-                outMConn1 = new MySqlConnection(outConn.ToString());
+                outMConn1 = new MySqlConnection(outConn);
                 // A second MySQL connection is needed because outMReader1 stays open on outMConn1
                 // while the defects are read. Connector/NET allows one open reader per connection.
-                outMConn2 = new MySqlConnection(outConn.ToString());
-                curOConn1 = new OleDbConnection(curConn.ToString());
+                outMConn2 = new MySqlConnection(outConn);
+                curOConn1 = new OleDbConnection(curConn);
                 // curOConn1 carries the transaction and the inserts. curOConn2 runs the existence
                 // counts outside it.
-                curOConn2 = new OleDbConnection(curConn.ToString());
+                curOConn2 = new OleDbConnection(curConn);
                 outMConn1.Open();
                 outMConn2.Open();
                 curOConn1.Open();

@@ -197,28 +197,28 @@ namespace ElmeLix.GUI
 			OleDbCommand insertCmd = null;
 			OleDbCommand insertCmd2 = null;
 			OleDbCommand insertCmd3 = null;
-			OleDbConnection ecomConn = null;
+			OleDbConnection countConn = null;
 			OleDbCommand selectCmd = null;
 
 			OleDbTransaction transaction = null;
 
 			try
 			{
-				srcTmpCon = new OleDbConnection(cons.ToString());
-				destConn = new OleDbConnection(consOut.ToString());
-				ecomConn = new OleDbConnection(consOut.ToString());
+				srcTmpCon = new OleDbConnection(cons);
+				destConn = new OleDbConnection(consOut);
+				countConn = new OleDbConnection(consOut);
 
 				srcTmpCon.Open();
 				destConn.Open();
-				ecomConn.Open();
+				countConn.Open();
 
 				// Every insert goes through destConn inside this transaction, so the whole export
-				// commits or rolls back as one unit. The count checks run on ecomConn, a second
+				// commits or rolls back as one unit. The count checks run on countConn, a second
 				// connection to the same file that is outside the transaction.
 				transaction = destConn.BeginTransaction();
 
 				//사업정보 insert
-				selectCmd = new OleDbCommand(DBHelper.dicCountQuery["사업정보"], ecomConn);
+				selectCmd = new OleDbCommand(DBHelper.dicCountQuery["사업정보"], countConn);
 				DBHelper.GetCmdParams("사업정보", "사업코드", cboCurBiz.SelectedValue.ToString(), selectCmd);
 				// The business entry is inserted only when the target has no row with this code,
 				// so exporting twice does not duplicate it.
@@ -246,7 +246,7 @@ namespace ElmeLix.GUI
 						// row, but the progress bar still advances.
 						if(readerTmp.Read())
 						{
-							selectCmd = new OleDbCommand(DBHelper.dicCountQuery["보고서정보"], ecomConn);
+							selectCmd = new OleDbCommand(DBHelper.dicCountQuery["보고서정보"], countConn);
 							DBHelper.GetCmdParams("보고서정보", "보고서번호", readerTmp["보고서번호"], selectCmd);
 							// If a report with this number already exists in the target, a warning
 							// is shown and the report and its defect rows are skipped. The loop
@@ -332,12 +332,12 @@ namespace ElmeLix.GUI
 					destConn = null;
 				}
 
-				if (ecomConn != null)
+				if (countConn != null)
 				{
-					if (ecomConn.State != ConnectionState.Closed)
-						ecomConn.Close();
+					if (countConn.State != ConnectionState.Closed)
+						countConn.Close();
 
-					ecomConn = null;
+					countConn = null;
 				}
 			}
 		}
@@ -366,25 +366,25 @@ namespace ElmeLix.GUI
 			OleDbCommand insertCmd = null;
 			OleDbCommand insertCmd2 = null;
 			OleDbCommand insertCmd3 = null;
-			OleDbConnection ecomConn = null;
+			OleDbConnection countConn = null;
 			OleDbCommand selectCmd = null;
 
 			OleDbTransaction transaction = null;
 
 			try
 			{
-				srcTmpCon = new OleDbConnection(cons.ToString());
-				destConn = new OleDbConnection(consOut.ToString());
-				ecomConn = new OleDbConnection(consOut.ToString());
+				srcTmpCon = new OleDbConnection(cons);
+				destConn = new OleDbConnection(consOut);
+				countConn = new OleDbConnection(consOut);
 
 				srcTmpCon.Open();
 				destConn.Open();
-				ecomConn.Open();
+				countConn.Open();
 
 				transaction = destConn.BeginTransaction();
 
 				//사업정보 insert
-				selectCmd = new OleDbCommand(DBHelper.dicCountQuery["사업정보"], ecomConn);
+				selectCmd = new OleDbCommand(DBHelper.dicCountQuery["사업정보"], countConn);
 				DBHelper.GetCmdParams("사업정보", "사업코드", cboOutBiz.SelectedValue.ToString(), selectCmd);
 				if(Convert.ToInt32(selectCmd.ExecuteScalar()) == 0)
 				{
@@ -406,7 +406,7 @@ namespace ElmeLix.GUI
 						readerTmp = selectTmpCmd.ExecuteReader();
 						if(readerTmp.Read())
 						{
-							selectCmd = new OleDbCommand(DBHelper.dicCountQuery["보고서정보"], ecomConn);
+							selectCmd = new OleDbCommand(DBHelper.dicCountQuery["보고서정보"], countConn);
 							DBHelper.GetCmdParams("보고서정보", "보고서번호", readerTmp["보고서번호"], selectCmd);
 							if(Convert.ToInt32(selectCmd.ExecuteScalar()) == 0)
 							{
@@ -485,12 +485,12 @@ namespace ElmeLix.GUI
 					destConn = null;
 				}
 
-				if (ecomConn != null)
+				if (countConn != null)
 				{
-					if (ecomConn.State != ConnectionState.Closed)
-						ecomConn.Close();
+					if (countConn.State != ConnectionState.Closed)
+						countConn.Close();
 
-					ecomConn = null;
+					countConn = null;
 				}
 			}
 		}
