@@ -277,8 +277,7 @@ namespace ElmeLix.Apps
         public static string DateFormat(object d)
         {
             // hh is a 12-hour clock with no AM/PM marker, so 14:05 prints as 02:05.
-            string str=  string.Format("{0:MM-dd hh:mm}", d);
-            return str;
+            return string.Format("{0:MM-dd hh:mm}", d);
         }
 
         // 문자열자르기

@@ -87,7 +87,7 @@ namespace ElmeLix.Control
             ofg.Title = "Open Image File...";
             // Starts in the folder last used. The chosen file's folder is saved back below for the
             // next open.
-            ofg.InitialDirectory = (string)XmlData.Instance.GetConfigString("Document", "ImgPath");
+            ofg.InitialDirectory = XmlData.Instance.GetConfigString("Document", "ImgPath");
             ofg.Filter = "이미지파일(*.bmp,*.jpg,*.gif)|*.bmp;*.jpg;*.gif|이미지파일(*.*)|*.*";
             if (ofg.ShowDialog() == DialogResult.OK)
             {
