@@ -143,7 +143,7 @@ namespace ElmeLix.GUI
 
         private bool AVICapture()
         {
-            bool flag;
+            bool bCaptured;
             try
             {
                 Bitmap bmpFromBuffer;
@@ -206,14 +206,14 @@ namespace ElmeLix.GUI
                 builder.Append(string.Format("{0, 2:00}", seconds));
                 row[9] = builder.ToString();
                 this.m_dvDefect.Table.Rows.Add(row);
-                flag = true;
+                bCaptured = true;
             }
             catch (Exception exception)
             {
                 MessageBox.Show(exception.Message);
-                flag = false;
+                bCaptured = false;
             }
-            return flag;
+            return bCaptured;
         }
 
         public void AutoFinder(object sender, EventArgs e)
